@@ -2,7 +2,6 @@ using System;
 using System.Xml.Serialization;
 using System.Xml;
 using trk2googlemaps;
-using totalizator;
 
 namespace gpx
 {

@@ -2,9 +2,11 @@ using System;
 using System.Drawing;
 using System.Collections;
 using System.ComponentModel;
+using System.Globalization;
+using System.IO;
+using System.Text;
 using System.Windows.Forms;
 using AddressTranslator;
-using EXIFextractor;
 using t2g.lib;
 
 namespace trk2googlemaps
@@ -481,5 +483,1402 @@ namespace trk2googlemaps
 		/// </summary>
 		static Action<string> u = t;
 
+
+		/// <summary>
+		/// 住所変換です。アドレスデータのフォルダが設定されるまで null です。
+		/// </summary>
+		LonLatToAddress lonLatToAddress;
+		/// <summary>
+		/// Gap in seconds beyond which a track log starts a new segment.
+		/// </summary>
+		const int nTimeGap = 180;
+
+		public Form1()
+		{
+			InitializeComponent();
+			stFileList = new ArrayList();
+			templateList = new ArrayList();
+			wmArray = new ArrayList();
+			wmArrays = new Hashtable();
+			tkArrays = new Hashtable();
+			photoArray = new ArrayList();
+			strCurrentWptList = "";
+			strAnalyzeGPXError = "";
+			strSupport = NmeaReader.strSupport;
+			settings = Properties.Settings.Default;
+			gb = new GraphBuilder(zedGraphControl1);
+			itt = InfoTabType.DEFAULT;
+			f10 = new Form10(false);
+			f10b = new Form10(true);
+			tabRelations = new TabRelation[] {
+				new TabRelation(tabPageSettingHTML, tabPageOutputHTML),
+				new TabRelation(tabPageSettingKML, tabPageOutputKML),
+				new TabRelation(tabPageSettingStaticMap, tabPageOutputStaticMap),
+				new TabRelation(tabPageSettingGPX, tabPageOutputGPX),
+				new TabRelation(tabPageSettingPhoto, tabPageOutputPhoto) };
+		}
+
+		RadioButton[] ExportRadioButtons
+		{
+			get { return new RadioButton[] { radioButtonExportHTML, radioButtonExportKML, radioButtonExportStaticMap, radioButtonExportGPX, radioButtonExportPhoto }; }
+		}
+
+		/// <summary>
+		/// Offset from UTC that times are shown in.
+		/// </summary>
+		static TimeSpan LocalOffset
+		{
+			get { return TimeZoneInfo.Local.GetUtcOffset(DateTime.Now); }
+		}
+
+		/// <summary>
+		/// A message box, or in batch mode the status bar alone.
+		/// </summary>
+		void ShowMessage(string szMessage)
+		{
+			toolStripStatusLabel1.Text = szMessage.Replace("\r\n", " ");
+			if (!bBatchMode)
+				MessageBox.Show(this, szMessage, Text);
+		}
+
+		#region ウィザード
+		private void buttonNextOrPrev_Click(object sender, EventArgs e)
+		{
+			bool bNext = (sender == buttonNextInput || sender == buttonNextSelectType || sender == buttonNext);
+			int n = tabControlWizard.SelectedIndex + (bNext ? 2 : -2);
+			if (n >= 0 && n < tabControlWizard.TabCount)
+				tabControlWizard.SelectedIndex = n;
+		}
+
+		private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			TabPage tp = tabControlWizard.SelectedTab;
+			// An arrow page only separates the steps: the step after it is shown instead.
+			if (tp == tabPageTopRightArrow1 || tp == tabPageTopRightArrow2 || tp == tabPageTopRightArrow3)
+				tabControlWizard.SelectedIndex = tabControlWizard.SelectedIndex + 1;
+		}
+
+		private void radioButtonExportType_CheckedChanged(object sender, EventArgs e)
+		{
+			RadioButton rb = (RadioButton)sender;
+			if (!rb.Checked)
+				return;
+			int n = Array.IndexOf(ExportRadioButtons, rb);
+			tabControlSetting.SelectedTab = tabRelations[n].tabPageTop;
+			tabControlOutput.SelectedTab = tabRelations[n].tabPageOutput;
+			if (!bInRestoringSettings)
+				settings.ExportType = n;
+		}
+
+		private void tabControlOutput_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			for (int n = 0; n < tabRelations.Length; n++)
+			{
+				if (tabRelations[n].tabPageTop != tabControlSetting.SelectedTab)
+					continue;
+				tabControlOutput.SelectedTab = tabRelations[n].tabPageOutput;
+				ExportRadioButtons[n].Checked = true;
+			}
+		}
+		#endregion
+
+		#region 起動と終了
+		private void Form1_Load(object sender, EventArgs e)
+		{
+			bInRestoringSettings = true;
+			textBox_apiKey.Text = settings.ApiKey;
+			textBoxHTMLtitle.Text = settings.HtmlTitle;
+			textBoxHTMLcomment.Text = settings.HtmlComment;
+			textBoxKMLtitle.Text = settings.KmlTitle;
+			textBoxKMLcomment.Text = settings.KmlComment;
+			textBoxGPXtitle.Text = settings.GpxTitle;
+			textBoxGPXcomment.Text = settings.GpxComment;
+			textBox_dstFile.Text = settings.DstFile;
+			textBoxDstKmlFile.Text = settings.DstKmlFile;
+			textBoxGPXfile.Text = settings.GpxFile;
+			textBoxPhotoFolder.Text = settings.PhotoFolder;
+			radioButtonKmz.Checked = settings.Kmz;
+			radioButtonKml.Checked = !settings.Kmz;
+			textBox_server.Text = settings.FtpServer;
+			textBox_uploadfolder.Text = settings.FtpFolder;
+			textBox_id.Text = settings.FtpId;
+			lineColor = settings.LineColor;
+			lineColorKml = pictureBoxKmlColor.BackColor = settings.LineColorKml;
+			pictureBoxColorStaticMap.BackColor = settings.LineColorStaticMap;
+			trackBarOpacityKml.Value = settings.OpacityKml;
+			trackBarLineThickness.Value = settings.ThicknessKml;
+			trackBarOpacityStaticMap.Value = settings.OpacityStaticMap;
+			trackBarThicknessStaticMap.Value = settings.ThicknessStaticMap;
+			nPoint = settings.Points;
+			nWidth = settings.MapWidth;
+			nHeight = settings.MapHeight;
+			radioButtonPhotoChangeSize.Checked = settings.PhotoChangeSize;
+			radioButtonPhotoOriginalSize.Checked = !settings.PhotoChangeSize;
+			comboBoxPhotoAspectRatio.SelectedIndex = settings.PhotoAspectRatio;
+			numericUpDownPhotoWidth.Value = settings.PhotoWidth;
+			numericUpDownPhotoHeight.Value = settings.PhotoHeight;
+			radioButtonPhotoRotateByOrientation.Checked = settings.PhotoRotate;
+			radioButtonPhotoDontRotate.Checked = !settings.PhotoRotate;
+			textBoxArtist.Text = settings.Artist;
+			textBoxCopyright.Text = settings.Copyright;
+			comboBox_PlusMinus.SelectedIndex = settings.CameraMinus ? 1 : 0;
+			numericUpDown_DifferenceCameraAndGPSDevice.Value = settings.CameraDifference;
+			checkBox_altitudeZero.Checked = settings.AltitudeZero;
+			checkBox_startpoint_privacy.Checked = settings.StartPointPrivacy;
+			checkBox_endpoint_privacy.Checked = settings.EndPointPrivacy;
+			checkBox_settingPosition.Checked = settings.PositionPrivacy;
+			numericUpDown_privacy_radius.Value = settings.PrivacyRadius;
+			textBox_privacyPosition.Text = string.Format("{0}, {1}", settings.PrivacyLatitude, settings.PrivacyLongitude);
+			comboBoxGraphType.SelectedIndex = 0;
+			trackBarMapLevel.Value = 15;
+			ExportRadioButtons[settings.ExportType].Checked = true;
+			if (settings.AddressDataPath != "")
+				InitAddress(settings.AddressDataPath);
+			bInRestoringSettings = false;
+			linkLabelSupportFormat.Text = "Supported: " + string.Join(" ", strSupport) + " " + string.Join(" ", NmeaReader.strSupportWpt) + " .gpx .jpg";
+			LoadTemplates();
+			if (settings.CheckVersion)
+				backgroundWorkerCheckVer.RunWorkerAsync(settings.VersionUrl);
+			StartBatchMode();
+		}
+
+		private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+		{
+			bClosing = true;
+			foreach (BackgroundWorker bw in new BackgroundWorker[] { backgroundWorkerAnalyzeTrack, backgroundWorkerPreProcessLog, backgroundWorkerShowTrackInfo,
+				backgroundWorkerAnalyzeGPX, backgroundWorker_LoadingPhotos, backgroundWorkerPhoto, backgroundWorker_UploadingByFTP, backgroundWorkerWaypointInfo })
+			{
+				if (bw.IsBusy && bw.WorkerSupportsCancellation)
+					bw.CancelAsync();
+			}
+			settings.ApiKey = textBox_apiKey.Text;
+			settings.HtmlTitle = textBoxHTMLtitle.Text;
+			settings.HtmlComment = textBoxHTMLcomment.Text;
+			settings.KmlTitle = textBoxKMLtitle.Text;
+			settings.KmlComment = textBoxKMLcomment.Text;
+			settings.GpxTitle = textBoxGPXtitle.Text;
+			settings.GpxComment = textBoxGPXcomment.Text;
+			settings.DstFile = textBox_dstFile.Text;
+			settings.DstKmlFile = textBoxDstKmlFile.Text;
+			settings.GpxFile = textBoxGPXfile.Text;
+			settings.PhotoFolder = textBoxPhotoFolder.Text;
+			settings.Kmz = radioButtonKmz.Checked;
+			settings.FtpServer = textBox_server.Text;
+			settings.FtpFolder = textBox_uploadfolder.Text;
+			settings.FtpId = textBox_id.Text;
+			settings.LineColor = lineColor;
+			settings.LineColorKml = lineColorKml;
+			settings.LineColorStaticMap = pictureBoxColorStaticMap.BackColor;
+			settings.OpacityKml = trackBarOpacityKml.Value;
+			settings.ThicknessKml = trackBarLineThickness.Value;
+			settings.OpacityStaticMap = trackBarOpacityStaticMap.Value;
+			settings.ThicknessStaticMap = trackBarThicknessStaticMap.Value;
+			settings.Points = nPoint;
+			settings.MapWidth = nWidth;
+			settings.MapHeight = nHeight;
+			settings.Save();
+		}
+
+		private void Form1_FormClosed(object sender, FormClosedEventArgs e)
+		{
+			if (lonLatToAddress != null)
+				lonLatToAddress.Dispose();
+			lonLatToAddress = null;
+		}
+
+		private void ExitAppToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			Close();
+		}
+		#endregion
+
+		#region ファイルの登録
+		/// <summary>
+		/// Sorts files of every input kind by extension into tracks, waypoints, GPX files and photos
+		/// and starts reading the new ones.
+		/// </summary>
+		void RegisterFiles(string[] files)
+		{
+			ArrayList gpxFiles = new ArrayList();
+			ArrayList wptFiles = new ArrayList();
+			ArrayList photos = new ArrayList();
+			foreach (string f in files)
+			{
+				string ext = Path.GetExtension(f).ToLower();
+				if (ext == ".gpx")
+					AddIfNew(listBoxSrcGPXFiles, f, gpxFiles);
+				else if (Array.IndexOf(NmeaReader.strSupportWpt, ext) >= 0)
+					AddIfNew(listBoxSrcWaypointFiles, f, wptFiles);
+				else if (ext == ".jpg" || ext == ".jpeg")
+					AddIfNew(listBoxSrcPhotoFiles, f, photos);
+				else
+					AddIfNew(listBoxSrcTrackFiles, f, stFileList);
+			}
+			StartAnalyzeTrack();
+			if (wptFiles.Count > 0)
+				RunOrQueue(backgroundWorkerWaypointInfo, wptFiles);
+			if (gpxFiles.Count > 0)
+				RunOrQueue(backgroundWorkerAnalyzeGPX, gpxFiles);
+			if (photos.Count > 0)
+				RunOrQueue(backgroundWorker_LoadingPhotos, photos);
+		}
+
+		static void AddIfNew(ListBox lb, string f, ArrayList newFiles)
+		{
+			if (lb.Items.Contains(f))
+				return;
+			lb.Items.Add(f);
+			newFiles.Add(f);
+		}
+
+		Hashtable queued = new Hashtable();
+
+		/// <summary>
+		/// Starts the worker on the files, or keeps them until it is free.
+		/// </summary>
+		void RunOrQueue(BackgroundWorker bw, ArrayList files)
+		{
+			if (!queued.ContainsKey(bw))
+				queued[bw] = new ArrayList();
+			((ArrayList)queued[bw]).AddRange(files);
+			RunQueued(bw);
+		}
+
+		void RunQueued(BackgroundWorker bw)
+		{
+			ArrayList files = (ArrayList)queued[bw];
+			if (bClosing || bw.IsBusy || files == null || files.Count == 0)
+				return;
+			queued[bw] = new ArrayList();
+			bw.RunWorkerAsync(files.ToArray(typeof(string)));
+		}
+
+		void StartAnalyzeTrack()
+		{
+			if (stFileList.Count == 0)
+				return;
+			RunOrQueue(backgroundWorkerAnalyzeTrack, stFileList);
+			stFileList.Clear();
+		}
+
+		string[] OpenFiles(string szFilter)
+		{
+			OpenFileDialog ofd = new OpenFileDialog();
+			ofd.Multiselect = true;
+			ofd.Filter = szFilter + "|All files (*.*)|*.*";
+			return (ofd.ShowDialog(this) == DialogResult.OK) ? ofd.FileNames : new string[0];
+		}
+
+		private void button_srcFile_Click(object sender, EventArgs e)
+		{
+			string[] files = OpenFiles("NMEA track logs|*" + string.Join(";*", strSupport));
+			foreach (string f in files)
+				AddIfNew(listBoxSrcTrackFiles, f, stFileList);
+			StartAnalyzeTrack();
+		}
+
+		private void OpenSourceFilesToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			RegisterFiles(OpenFiles("Track logs, waypoints, GPX files and photos|*" + string.Join(";*", strSupport) + ";*"
+				+ string.Join(";*", NmeaReader.strSupportWpt) + ";*.gpx;*.jpg;*.jpeg"));
+		}
+
+		private void button_Drop_DragEnter(object sender, DragEventArgs e)
+		{
+			e.Effect = e.Data.GetDataPresent(DataFormats.FileDrop) ? DragDropEffects.Copy : DragDropEffects.None;
+		}
+
+		private void button_Drop_DragDrop(object sender, DragEventArgs e)
+		{
+			string[] files = e.Data.GetData(DataFormats.FileDrop) as string[];
+			if (files != null)
+				RegisterFiles(files);
+		}
+
+		private void buttonUnregisterSrcTrack_Click(object sender, EventArgs e)
+		{
+			Unregister(listBoxSrcTrackFiles);
+		}
+
+		/// <summary>
+		/// Removes the selected files of a file list and what was read from them.
+		/// </summary>
+		void Unregister(ListBox lb)
+		{
+			foreach (string f in new ArrayList(lb.SelectedItems))
+			{
+				lb.Items.Remove(f);
+				tkArrays.Remove(f);
+				wmArrays.Remove(f);
+				if (f == strCurrentWptList)
+				{
+					listViewInfo.Items.Clear();
+					strCurrentWptList = "";
+				}
+			}
+			listViewTrackInfo.Items.Clear();
+			UpdateTrkData();
+		}
+
+		private void listBoxFiles_KeyDown(object sender, KeyEventArgs e)
+		{
+			if (e.KeyCode == Keys.Delete)
+				Unregister((ListBox)sender);
+		}
+
+		private void listBoxSrcFiles_MouseDown(object sender, MouseEventArgs e)
+		{
+			if (e.Button != MouseButtons.Right)
+				return;
+			ListBox lb = (ListBox)sender;
+			int n = lb.IndexFromPoint(e.Location);
+			if (n >= 0)
+			{
+				lb.ClearSelected();
+				lb.SelectedIndex = n;
+			}
+		}
+
+		private void linkLabelSupportFormat_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+		{
+			ShowMessage("Track logs: NMEA 0183 ($GPRMC, $GPGGA) " + string.Join(" ", strSupport) + "\r\nWaypoints: NMEA 0183 ($GPWPL) "
+				+ string.Join(" ", NmeaReader.strSupportWpt) + "\r\nGPX 1.1: .gpx\r\nPhotos: JPEG (.jpg .jpeg)");
+		}
+		#endregion
+
+		#region トラックログの読み込み
+		private void backgroundWorkerAnalyzeTrack_DoWork(object sender, DoWorkEventArgs e)
+		{
+			BackgroundWorker bw = (BackgroundWorker)sender;
+			Hashtable result = new Hashtable();
+			string szErrors = "";
+			foreach (string f in (string[])e.Argument)
+			{
+				try
+				{
+					result[f] = NmeaReader.ReadTrack(f, delegate(int nType, int wParam, object lParam)
+					{
+						bw.ReportProgress(wParam, lParam);
+						return 0;
+					});
+				}
+				catch (Exception exc)
+				{
+					szErrors += exc.Message + "\r\n";
+					result[f] = null;
+				}
+			}
+			e.Result = new object[] { result, szErrors };
+		}
+
+		private void backgroundWorkerAnalyzeTrack_ProgressChanged(object sender, ProgressChangedEventArgs e)
+		{
+			fileInProgress = (string)e.UserState;
+			toolStripStatusLabel1.Text = string.Format("Reading {0}: {1}%", Path.GetFileName(fileInProgress), e.ProgressPercentage);
+		}
+
+		private void backgroundWorkerAnalyzeTrack_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+		{
+			Hashtable result = (Hashtable)((object[])e.Result)[0];
+			string szErrors = (string)((object[])e.Result)[1];
+			ArrayList files = new ArrayList();
+			foreach (DictionaryEntry de in result)
+			{
+				if (de.Value == null)
+					listBoxSrcTrackFiles.Items.Remove(de.Key);
+				else if (listBoxSrcTrackFiles.Items.Contains(de.Key))
+				{
+					tkArrays[de.Key] = de.Value;
+					files.Add(de.Key);
+				}
+			}
+			if (szErrors != "")
+				ShowMessage("These files were not read:\r\n" + szErrors);
+			if (files.Count > 0)
+				RunOrQueue(backgroundWorkerPreProcessLog, files);
+			RunQueued(backgroundWorkerAnalyzeTrack);
+		}
+
+		private void backgroundWorkerPreProcessLog_DoWork(object sender, DoWorkEventArgs e)
+		{
+			BackgroundWorker bw = (BackgroundWorker)sender;
+			string[] files = (string[])e.Argument;
+			int nPoints = 0;
+			for (int i = 0; i < files.Length; i++)
+			{
+				ArrayList points = (ArrayList)tkArrays[files[i]];
+				if (points == null)
+					continue;
+				PreProcess(points, lonLatToAddress);
+				nPoints += points.Count;
+				bw.ReportProgress((i + 1) * 100 / files.Length, files[i]);
+			}
+			e.Result = new object[] { files, nPoints };
+		}
+
+		/// <summary>
+		/// Marks segment starts and ends (a gap of over nTimeGap seconds, or a segment already
+		/// marked, as in GPX), isolated points and times running backwards, and sets dSpeed (km/h),
+		/// dDiff, nPriority (segment ends first, then by dDiff) and szLocation.
+		/// </summary>
+		internal static void PreProcess(ArrayList points, LonLatToAddress lla)
+		{
+			int nLast = points.Count - 1;
+			ArrayList ends = new ArrayList();
+			ArrayList middles = new ArrayList();
+			int nStart = 0;
+			for (int i = 0; i <= nLast; i++)
+			{
+				dPosition p = (dPosition)points[i];
+				dPosition next = (i < nLast) ? (dPosition)points[i + 1] : null;
+				bool bEnd = next == null || (next.dt - p.dt).TotalSeconds > nTimeGap
+					|| p.pt == dPosition.PointType.End || p.pt == dPosition.PointType.Isolation
+					|| next.pt == dPosition.PointType.Start || next.pt == dPosition.PointType.Isolation;
+				p.dSpeed = 0;
+				p.dDiff = 0;
+				if (i > nStart)
+				{
+					dPosition prev = (dPosition)points[i - 1];
+					double dSec = (p.dt - prev.dt).TotalSeconds;
+					if (dSec > 0)
+						p.dSpeed = prev.CalcDistance(p) / dSec * 3600;
+				}
+				if (i == nStart && bEnd)
+					p.pt = (nLast == 0) ? dPosition.PointType.FileIsolation : dPosition.PointType.Isolation;
+				else if (i == nStart)
+					p.pt = (i == 0) ? dPosition.PointType.FileStart : dPosition.PointType.Start;
+				else if (bEnd)
+					p.pt = (i == nLast) ? dPosition.PointType.FileEnd : dPosition.PointType.End;
+				else
+				{
+					p.pt = (p.dt < ((dPosition)points[i - 1]).dt) ? dPosition.PointType.TimeDiscontinous : dPosition.PointType.None;
+					p.dDiff = GisUtil.CalcVerticalLine(p, (dPosition)points[i - 1], next);
+				}
+				if (p.pt == dPosition.PointType.None || p.pt == dPosition.PointType.TimeDiscontinous)
+					middles.Add(p);
+				else
+					ends.Add(p);
+				if (bEnd)
+					nStart = i + 1;
+				if (lla != null)
+					p.szLocation = lla.Convert((float)p.dLongitude, (float)p.dLatitude);
+			}
+			// The most telling point first; a stable sort keeps the order of equal points.
+			ArrayList sorted = new ArrayList(ends);
+			dPosition[] m = (dPosition[])middles.ToArray(typeof(dPosition));
+			double[] keys = new double[m.Length];
+			int[] order = new int[m.Length];
+			for (int i = 0; i < m.Length; i++)
+			{
+				keys[i] = -m[i].dDiff;
+				order[i] = i;
+			}
+			Array.Sort(order, delegate(int a, int b) { int c = keys[a].CompareTo(keys[b]); return c != 0 ? c : a.CompareTo(b); });
+			foreach (int i in order)
+				sorted.Add(m[i]);
+			for (int i = 0; i < sorted.Count; i++)
+				((dPosition)sorted[i]).nPriority = i + 1;
+		}
+
+		private void backgroundWorkerPreProcessLog_ProgressChanged(object sender, ProgressChangedEventArgs e)
+		{
+			toolStripStatusLabel1.Text = string.Format("Processing {0}: {1}%", Path.GetFileName((string)e.UserState), e.ProgressPercentage);
+		}
+
+		private void backgroundWorkerPreProcessLog_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+		{
+			if (e.Error != null)
+			{
+				ShowMessage(e.Error.Message);
+				return;
+			}
+			object[] r = (object[])e.Result;
+			toolStripStatusLabel1.Text = string.Format("{0} track file(s) read, {1} points", ((string[])r[0]).Length, r[1]);
+			UpdateTrkData();
+			RunQueued(backgroundWorkerPreProcessLog);
+		}
+
+		/// <summary>
+		/// The points of the track file selected in the Track or GPX list.
+		/// </summary>
+		ArrayList SelectedTrack
+		{
+			get
+			{
+				ListBox lb = (tabControlInput.SelectedTab == tabPageGpx) ? listBoxSrcGPXFiles : listBoxSrcTrackFiles;
+				if (lb.SelectedItem == null && lb.Items.Count > 0)
+					lb.SelectedIndex = 0;
+				return (lb.SelectedItem == null) ? null : (ArrayList)tkArrays[lb.SelectedItem];
+			}
+		}
+
+		/// <summary>
+		/// Every registered track (NMEA and GPX) in list order.
+		/// </summary>
+		ArrayList AllTracks
+		{
+			get
+			{
+				ArrayList tracks = new ArrayList();
+				foreach (ListBox lb in new ListBox[] { listBoxSrcTrackFiles, listBoxSrcGPXFiles })
+					foreach (string f in lb.Items)
+						if (tkArrays[f] != null && ((ArrayList)tkArrays[f]).Count > 0)
+							tracks.Add(tkArrays[f]);
+				return tracks;
+			}
+		}
+
+		void UpdateTrkData()
+		{
+			TemplateInfo ti = comboBox_template.SelectedItem as TemplateInfo;
+			if (ti != null)
+				ti.bTrkData = AllTracks.Count > 0;
+		}
+		#endregion
+
+		#region トラックポイントの一覧
+		private void button_TrkInfo_Click(object sender, EventArgs e)
+		{
+			ShowTrackInfo();
+		}
+
+		private void listBoxSrcTrackFiles_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			ShowTrackInfo();
+		}
+
+		private void buttonGPXTrkInfo_Click(object sender, EventArgs e)
+		{
+			ShowTrackInfo();
+		}
+
+		void ShowTrackInfo()
+		{
+			ArrayList points = SelectedTrack;
+			if (points == null || backgroundWorkerShowTrackInfo.IsBusy)
+				return;
+			tabControlInfo.SelectedTab = tabPageTrackPoints;
+			listViewTrackInfo.Items.Clear();
+			progressBarPointList.Value = 0;
+			backgroundWorkerShowTrackInfo.RunWorkerAsync(points);
+			if (comboBoxGraphType.SelectedIndex >= 0)
+				gb.Draw(points, (GraphBuilder.GraphType)comboBoxGraphType.SelectedIndex);
+		}
+
+		private void backgroundWorkerShowTrackInfo_DoWork(object sender, DoWorkEventArgs e)
+		{
+			BackgroundWorker bw = (BackgroundWorker)sender;
+			ArrayList points = (ArrayList)e.Argument;
+			ListViewItem[] items = new ListViewItem[points.Count];
+			TimeSpan ts = LocalOffset;
+			for (int i = 0; i < points.Count; i++)
+			{
+				dPosition p = (dPosition)points[i];
+				items[i] = new ListViewItem(new string[] { (i + 1).ToString(), (p.dt + ts).ToString("yyyy/MM/dd HH:mm:ss"),
+					p.dLatitude.ToString("F6"), p.dLongitude.ToString("F6"), p.nAltitude.ToString(), p.dSpeed.ToString("F1"),
+					p.dDiff.ToString("F6"), p.nPriority.ToString(), p.nZoomLevel.ToString(), p.pt.ToString(), p.szLocation });
+				items[i].Tag = p;
+				if (i % 200 == 0)
+					bw.ReportProgress(i * 100 / points.Count);
+			}
+			e.Result = items;
+		}
+
+		private void backgroundWorkerShowTrackInfo_ProgressChanged(object sender, ProgressChangedEventArgs e)
+		{
+			progressBarPointList.Value = e.ProgressPercentage;
+		}
+
+		private void backgroundWorkerShowTrackInfo_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+		{
+			listViewTrackInfo.Items.AddRange((ListViewItem[])e.Result);
+			progressBarPointList.Value = 100;
+			itt = InfoTabType.TRK;
+		}
+
+		private void buttonSaveCSV_Click(object sender, EventArgs e)
+		{
+			SaveFileDialog sfd = new SaveFileDialog();
+			sfd.Filter = "CSV (*.csv)|*.csv";
+			if (sfd.ShowDialog(this) == DialogResult.OK)
+				SaveCSV(sfd.FileName);
+		}
+
+		void SaveCSV(string szFile)
+		{
+			using (StreamWriter sw = new StreamWriter(szFile, false, Encoding.UTF8))
+			{
+				string[] cols = new string[listViewTrackInfo.Columns.Count];
+				for (int i = 0; i < cols.Length; i++)
+					cols[i] = listViewTrackInfo.Columns[i].Text;
+				sw.WriteLine(string.Join(",", cols));
+				foreach (ListViewItem item in listViewTrackInfo.Items)
+				{
+					for (int i = 0; i < cols.Length; i++)
+						cols[i] = "\"" + item.SubItems[i].Text.Replace("\"", "\"\"") + "\"";
+					sw.WriteLine(string.Join(",", cols));
+				}
+			}
+			toolStripStatusLabel1.Text = "Saved " + szFile;
+		}
+
+		private void listViewTrackInfo_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			if (listViewTrackInfo.SelectedItems.Count == 0)
+				return;
+			prevdpos = (dPosition)listViewTrackInfo.SelectedItems[0].Tag;
+			ShowMapPoint();
+		}
+
+		private void trackBar1_Scroll(object sender, EventArgs e)
+		{
+			// Scrolling may fire many times; the map is fetched once it stops.
+			DelayExec(trackBarMapLevel, e);
+		}
+
+		/// <summary>
+		/// Puts the handler call for sender off until the delay timer ticks; a new call in the
+		/// meantime replaces it.
+		/// </summary>
+		void DelayExec(object sender, EventArgs e)
+		{
+			delayExecSender = sender;
+			senderTmp = sender;
+			argTmp = e;
+			timerDelayExec.Stop();
+			timerDelayExec.Start();
+		}
+
+		private void timerDelayExec_Tick(object sender, EventArgs e)
+		{
+			timerDelayExec.Stop();
+			if (delayExecSender == trackBarMapLevel)
+				ShowMapPoint();
+			else if (delayExecSender == listBoxSrcPhotoFiles)
+				ShowPhoto();
+			delayExecSender = null;
+		}
+
+		/// <summary>
+		/// The static map image of the selected point (prevdpos) at the chosen zoom, and the
+		/// Street View page at it.
+		/// </summary>
+		void ShowMapPoint()
+		{
+			if (prevdpos == null)
+				return;
+			string ll = prevdpos.dLatitude.ToString(CultureInfo.InvariantCulture) + "," + prevdpos.dLongitude.ToString(CultureInfo.InvariantCulture);
+			pictureBoxMap.ImageLocation = string.Format("https://maps.googleapis.com/maps/api/staticmap?center={0}&zoom={1}&size={2}x{3}&markers={0}&key={4}",
+				ll, trackBarMapLevel.Value, pictureBoxMap.Width, pictureBoxMap.Height, textBox_apiKey.Text);
+			if (tabControlInfo.SelectedTab == tabPageStreetView)
+				webBrowserForSV.Navigate("https://www.google.com/maps/@?api=1&map_action=pano&viewpoint=" + ll);
+		}
+
+		private void tabControl2_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			TabPage tp = tabControlInfo.SelectedTab;
+			itt = (tp == tabPageTrackPoints || tp == tabPageGraph) ? InfoTabType.TRK : (tp == tabPageInfoPhoto) ? InfoTabType.PHOTO
+				: (tp == tabPageInfoWeb) ? itt : InfoTabType.DEFAULT;
+			if (tp == tabPageStreetView)
+				ShowMapPoint();
+		}
+
+		private void tabControlInput_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			TabPage tp = tabControlInput.SelectedTab;
+			if (tp == tabPageTrk)
+				itt = InfoTabType.TRK;
+			else if (tp == tabPageWpt)
+				itt = InfoTabType.WPT;
+			else if (tp == tabPageGpx)
+				itt = InfoTabType.GPX;
+			else
+				itt = InfoTabType.PHOTO;
+			tabControlInfo.SelectedTab = (itt == InfoTabType.PHOTO) ? tabPageInfoPhoto : tabPageTrackPoints;
+		}
+
+		private void comboBoxGraphType_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			ArrayList points = SelectedTrack;
+			if (points != null && comboBoxGraphType.SelectedIndex >= 0)
+				gb.Draw(points, (GraphBuilder.GraphType)comboBoxGraphType.SelectedIndex);
+		}
+
+		private void CreateWaypointFromTrackLogToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			if (sender == buttonGpx2Wpt)
+				tabControlInput.SelectedTab = tabPageGpx;
+			else if (sender == buttonTrk2Wpt)
+				tabControlInput.SelectedTab = tabPageTrk;
+			ArrayList points = SelectedTrack;
+			if (points == null)
+				return;
+			ListBox lb = (tabControlInput.SelectedTab == tabPageGpx) ? listBoxSrcGPXFiles : listBoxSrcTrackFiles;
+			ArrayList wpts = new ArrayList();
+			foreach (dPosition p in points)
+			{
+				if (p.pt == dPosition.PointType.None)
+					continue;
+				WaypointsMeta wm = new WaypointsMeta(p, LocalOffset);
+				if (wm.szName == "")
+					wm.szName = p.pt.ToString();
+				wpts.Add(wm);
+			}
+			string szName = "Waypoints of " + Path.GetFileName((string)lb.SelectedItem);
+			wmArrays[szName] = wpts;
+			if (!listBoxSrcWaypointFiles.Items.Contains(szName))
+				listBoxSrcWaypointFiles.Items.Add(szName);
+			ShowWaypoints(szName);
+		}
+
+		/// <summary>
+		/// アドレスデータのフォルダを読み込みます。
+		/// </summary>
+		bool InitAddress(string szPath)
+		{
+			try
+			{
+				LonLatToAddress lla = new LonLatToAddress();
+				lla.Init(szPath);
+				if (lonLatToAddress != null)
+					lonLatToAddress.Dispose();
+				lonLatToAddress = lla;
+				return true;
+			}
+			catch (Exception exc)
+			{
+				toolStripStatusLabel1.Text = "Address data not read: " + exc.Message;
+				return false;
+			}
+		}
+
+		private void setPathToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			FolderBrowserDialog fbd = new FolderBrowserDialog();
+			fbd.SelectedPath = settings.AddressDataPath;
+			if (fbd.ShowDialog(this) != DialogResult.OK)
+				return;
+			SetAddressPath(fbd.SelectedPath);
+		}
+
+		/// <summary>
+		/// Reads the address data folder and gives every registered point and waypoint its
+		/// address.
+		/// </summary>
+		void SetAddressPath(string szPath)
+		{
+			if (!InitAddress(szPath))
+			{
+				ShowMessage(toolStripStatusLabel1.Text);
+				return;
+			}
+			settings.AddressDataPath = szPath;
+			foreach (ArrayList points in tkArrays.Values)
+				foreach (dPosition p in points)
+					p.szLocation = lonLatToAddress.Convert((float)p.dLongitude, (float)p.dLatitude);
+			foreach (ArrayList wpts in wmArrays.Values)
+				foreach (WaypointsMeta wm in wpts)
+					if (wm.szLatitude != "")
+						wm.szLocation = lonLatToAddress.Convert(float.Parse(wm.szLongitude), float.Parse(wm.szLatitude));
+			toolStripStatusLabel1.Text = "Address data: " + szPath;
+		}
+		#endregion
+
+		#region ウェイポイントと GPX
+		private void button_srcWptFile_Click(object sender, EventArgs e)
+		{
+			ArrayList files = new ArrayList();
+			foreach (string f in OpenFiles("NMEA waypoints|*" + string.Join(";*", NmeaReader.strSupportWpt)))
+				AddIfNew(listBoxSrcWaypointFiles, f, files);
+			if (files.Count > 0)
+				RunOrQueue(backgroundWorkerWaypointInfo, files);
+		}
+
+		private void backgroundWorkerWaypointInfo_DoWork(object sender, DoWorkEventArgs e)
+		{
+			Hashtable result = new Hashtable();
+			string szErrors = "";
+			foreach (string f in (string[])e.Argument)
+			{
+				try
+				{
+					result[f] = NmeaReader.ReadWaypoints(f);
+				}
+				catch (Exception exc)
+				{
+					szErrors += exc.Message + "\r\n";
+					result[f] = null;
+				}
+			}
+			e.Result = new object[] { result, szErrors };
+		}
+
+		private void backgroundWorkerWaypointInfo_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+		{
+			Hashtable result = (Hashtable)((object[])e.Result)[0];
+			string szErrors = (string)((object[])e.Result)[1];
+			string szLast = null;
+			foreach (DictionaryEntry de in result)
+			{
+				if (de.Value == null)
+				{
+					listBoxSrcWaypointFiles.Items.Remove(de.Key);
+					continue;
+				}
+				if (lonLatToAddress != null)
+					foreach (WaypointsMeta wm in (ArrayList)de.Value)
+						wm.szLocation = lonLatToAddress.Convert(float.Parse(wm.szLongitude), float.Parse(wm.szLatitude));
+				wmArrays[de.Key] = de.Value;
+				szLast = (string)de.Key;
+			}
+			if (szErrors != "")
+				ShowMessage("These files were not read:\r\n" + szErrors);
+			if (szLast != null)
+				ShowWaypoints(szLast);
+			RunQueued(backgroundWorkerWaypointInfo);
+		}
+
+		/// <summary>
+		/// Lists a waypoint list (a key of wmArrays) in listViewInfo.
+		/// </summary>
+		void ShowWaypoints(string szKey)
+		{
+			ArrayList wpts = (ArrayList)wmArrays[szKey];
+			if (wpts == null)
+				return;
+			strCurrentWptList = szKey;
+			wmArray = wpts;
+			FillInfoList(wpts);
+			itt = InfoTabType.WPT;
+		}
+
+		void FillInfoList(ArrayList wpts)
+		{
+			listViewInfo.Items.Clear();
+			foreach (WaypointsMeta wm in wpts)
+			{
+				ListViewItem item = new ListViewItem(new string[] { (wm.szName != "") ? wm.szName : Path.GetFileName(wm.szPhoto),
+					(wm.szLatitude == "") ? "" : wm.GetLatitudeDEG() + " " + wm.GetLongitudeDEG() });
+				item.Tag = wm;
+				if (wm.thumbnail != null)
+					item.ImageKey = wm.szPhoto;
+				listViewInfo.Items.Add(item);
+			}
+		}
+
+		private void button_WptInfo_Click(object sender, EventArgs e)
+		{
+			if (listBoxSrcWaypointFiles.SelectedItem == null && listBoxSrcWaypointFiles.Items.Count > 0)
+				listBoxSrcWaypointFiles.SelectedIndex = 0;
+			if (listBoxSrcWaypointFiles.SelectedItem != null)
+				ShowWaypoints((string)listBoxSrcWaypointFiles.SelectedItem);
+		}
+
+		private void buttonGPXWptInfo_Click(object sender, EventArgs e)
+		{
+			if (listBoxSrcGPXFiles.SelectedItem == null && listBoxSrcGPXFiles.Items.Count > 0)
+				listBoxSrcGPXFiles.SelectedIndex = 0;
+			if (listBoxSrcGPXFiles.SelectedItem != null)
+				ShowWaypoints((string)listBoxSrcGPXFiles.SelectedItem);
+		}
+
+		private void listBoxSrcWaypointFiles_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			ListBox lb = (ListBox)sender;
+			if (lb.SelectedItem == null)
+				return;
+			ShowWaypoints((string)lb.SelectedItem);
+			if (lb == listBoxSrcGPXFiles)
+				ShowTrackInfo();
+		}
+
+		private void listViewInfo_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			if (listViewInfo.SelectedItems.Count == 0)
+				return;
+			wmCurrent = (WaypointsMeta)listViewInfo.SelectedItems[0].Tag;
+			if (wmCurrent.szPhoto != "")
+			{
+				int n = listBoxSrcPhotoFiles.Items.IndexOf(wmCurrent.szPhoto);
+				if (n >= 0)
+					listBoxSrcPhotoFiles.SelectedIndex = n;
+			}
+			if (wmCurrent.szLatitude == "")
+				return;
+			prevdpos = new dPosition(double.Parse(wmCurrent.szLatitude), double.Parse(wmCurrent.szLongitude), 0, wmCurrent.dt);
+			ShowMapPoint();
+		}
+
+		private void buttonUnregisterSrcWaypoint_Click(object sender, EventArgs e)
+		{
+			Unregister(listBoxSrcWaypointFiles);
+		}
+
+		private void buttonSrcGPXFile_Click(object sender, EventArgs e)
+		{
+			ArrayList files = new ArrayList();
+			foreach (string f in OpenFiles("GPX files|*.gpx"))
+				AddIfNew(listBoxSrcGPXFiles, f, files);
+			if (files.Count > 0)
+				RunOrQueue(backgroundWorkerAnalyzeGPX, files);
+		}
+
+		private void backgroundWorkerAnalyzeGPX_DoWork(object sender, DoWorkEventArgs e)
+		{
+			BackgroundWorker bw = (BackgroundWorker)sender;
+			string[] files = (string[])e.Argument;
+			Hashtable result = new Hashtable();
+			for (int i = 0; i < files.Length; i++)
+			{
+				try
+				{
+					gpx.gpxType g = GpxParser.Read(files[i]);
+					ArrayList points = GpxParser.GetTrack(g);
+					if (points.Count > 0)
+						PreProcess(points, lonLatToAddress);
+					result[files[i]] = new object[] { points, GpxParser.GetWaypoints(g) };
+				}
+				catch (Exception exc)
+				{
+					strAnalyzeGPXError += Path.GetFileName(files[i]) + ": " + exc.Message + (exc.InnerException != null ? " " + exc.InnerException.Message : "") + "\r\n";
+					result[files[i]] = null;
+				}
+				bw.ReportProgress((i + 1) * 100 / files.Length, files[i]);
+			}
+			e.Result = result;
+		}
+
+		private void backgroundWorkerAnalyzeGPX_ProgressChanged(object sender, ProgressChangedEventArgs e)
+		{
+			toolStripStatusLabel1.Text = string.Format("Reading {0}: {1}%", Path.GetFileName((string)e.UserState), e.ProgressPercentage);
+		}
+
+		private void backgroundWorkerAnalyzeGPX_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+		{
+			foreach (DictionaryEntry de in (Hashtable)e.Result)
+			{
+				if (de.Value == null)
+				{
+					listBoxSrcGPXFiles.Items.Remove(de.Key);
+					continue;
+				}
+				object[] r = (object[])de.Value;
+				tkArrays[de.Key] = r[0];
+				wmArrays[de.Key] = r[1];
+				if (lonLatToAddress != null)
+					foreach (WaypointsMeta wm in (ArrayList)r[1])
+						wm.szLocation = lonLatToAddress.Convert(float.Parse(wm.szLongitude), float.Parse(wm.szLatitude));
+			}
+			toolStripStatusLabel1.Text = string.Format("{0} GPX file(s) registered", listBoxSrcGPXFiles.Items.Count);
+			if (strAnalyzeGPXError != "")
+				ShowMessage("These GPX files were not read:\r\n" + strAnalyzeGPXError);
+			strAnalyzeGPXError = "";
+			UpdateTrkData();
+			RunQueued(backgroundWorkerAnalyzeGPX);
+		}
+
+		private void buttonUnregisterGPXFiles_Click(object sender, EventArgs e)
+		{
+			Unregister(listBoxSrcGPXFiles);
+		}
+		#endregion
+
+		#region 写真
+		private void backgroundWorker_LoadingPhotos_DoWork(object sender, DoWorkEventArgs e)
+		{
+			BackgroundWorker bw = (BackgroundWorker)sender;
+			string[] files = (string[])e.Argument;
+			ArrayList result = new ArrayList();
+			for (int i = 0; i < files.Length; i++)
+			{
+				try
+				{
+					result.Add(PhotoManager.CreateWayPointMeta(files[i]));
+				}
+				catch (Exception)
+				{
+					result.Add(files[i]);
+				}
+				bw.ReportProgress((i + 1) * 100 / files.Length, files[i]);
+			}
+			e.Result = result;
+		}
+
+		private void backgroundWorker_LoadingPhotos_ProgressChanged(object sender, ProgressChangedEventArgs e)
+		{
+			toolStripStatusLabel1.Text = string.Format("Loading {0}: {1}%", Path.GetFileName((string)e.UserState), e.ProgressPercentage);
+		}
+
+		private void backgroundWorker_LoadingPhotos_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+		{
+			string szErrors = "";
+			foreach (object o in (ArrayList)e.Result)
+			{
+				WaypointsMeta wm = o as WaypointsMeta;
+				if (wm == null)
+				{
+					listBoxSrcPhotoFiles.Items.Remove(o);
+					szErrors += o + "\r\n";
+					continue;
+				}
+				photoArray.Add(wm);
+				if (wm.thumbnail != null)
+					imageListIcon.Images.Add(wm.szPhoto, wm.thumbnail);
+			}
+			toolStripStatusLabel1.Text = string.Format("{0} photo(s) registered", photoArray.Count);
+			if (szErrors != "")
+				ShowMessage("These photos were not read:\r\n" + szErrors);
+			FillInfoList(photoArray);
+			strCurrentWptList = "";
+			itt = InfoTabType.PHOTO;
+			RunQueued(backgroundWorker_LoadingPhotos);
+		}
+
+		WaypointsMeta FindPhoto(string szFile)
+		{
+			foreach (WaypointsMeta wm in photoArray)
+				if (wm.szPhoto == szFile)
+					return wm;
+			return null;
+		}
+
+		private void listBoxSrcPhotoFiles_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			DelayExec(listBoxSrcPhotoFiles, e);
+		}
+
+		void ShowPhoto()
+		{
+			string f = (string)listBoxSrcPhotoFiles.SelectedItem;
+			if (f == null)
+				return;
+			wmCurrent = FindPhoto(f);
+			tabControlInfo.SelectedTab = tabPageInfoPhoto;
+			pictureBoxInfo.SizeMode = PictureBoxSizeMode.Zoom;
+			pictureBoxInfo.LoadAsync(f);
+		}
+
+		private void pictureBoxInfo_LoadCompleted(object sender, AsyncCompletedEventArgs e)
+		{
+			WaypointsMeta wm = wmCurrent;
+			if (wm == null)
+				return;
+			textBox_photoInfo.Text = string.Join("\r\n", new string[] { Path.GetFileName(wm.szPhoto), "Date: " + wm.pt.szDate,
+				"Maker: " + wm.pt.szMaker, "Model: " + wm.pt.szModel, "F number: " + wm.pt.szFNumber, "Exposure: " + wm.pt.szExposureTime,
+				"Orientation: " + wm.pt.nOrientation, "Position: " + ((wm.szLatitude == "") ? "none" : wm.GetLatitudeDEG() + " " + wm.GetLongitudeDEG()),
+				"Altitude: " + wm.szAltitude, "Title: " + wm.szName, "Comment: " + wm.szComments });
+			itt = InfoTabType.PHOTO;
+		}
+
+		private void button_EstimateAllPosition_Click(object sender, EventArgs e)
+		{
+			int nCount = EstimatePositions();
+			toolStripStatusLabel1.Text = string.Format("{0} photo position(s) estimated", nCount);
+			FillInfoList(photoArray);
+		}
+
+		/// <summary>
+		/// Gives each photo without a GPS position the position of the track at its time: the
+		/// camera's clock, taken as local time, less the camera/GPS difference.
+		/// </summary>
+		int EstimatePositions()
+		{
+			double dDiff = (double)numericUpDown_DifferenceCameraAndGPSDevice.Value * (comboBox_PlusMinus.SelectedIndex == 1 ? -1 : 1);
+			int nCount = 0;
+			foreach (WaypointsMeta wm in photoArray)
+			{
+				if (wm.szLatitude != "" && wm.ptt != WaypointsMeta.PhotoTypeTags.PhotoTypeByFile)
+					continue;
+				DateTime dtCamera;
+				if (!DateTime.TryParseExact(wm.pt.szDate, "yyyy:MM:dd HH:mm:ss", CultureInfo.InvariantCulture, DateTimeStyles.None, out dtCamera))
+					continue;
+				DateTime dt = dtCamera - LocalOffset - TimeSpan.FromSeconds(dDiff);
+				foreach (ArrayList points in AllTracks)
+				{
+					for (int i = 1; i < points.Count; i++)
+					{
+						dPosition a = (dPosition)points[i - 1];
+						dPosition b = (dPosition)points[i];
+						if (dt < a.dt || dt > b.dt)
+							continue;
+						double r = (b.dt == a.dt) ? 0 : (dt - a.dt).TotalSeconds / (b.dt - a.dt).TotalSeconds;
+						wm.szLatitude = (a.dLatitude + (b.dLatitude - a.dLatitude) * r).ToString();
+						wm.szLongitude = (a.dLongitude + (b.dLongitude - a.dLongitude) * r).ToString();
+						wm.szAltitude = ((int)Math.Round(a.nAltitude + (b.nAltitude - a.nAltitude) * r)).ToString();
+						wm.dt = dt;
+						// Marks a position taken from a track, so that a new difference moves it again.
+						wm.ptt = WaypointsMeta.PhotoTypeTags.PhotoTypeByFile;
+						nCount++;
+						break;
+					}
+					if (wm.dt == dt)
+						break;
+				}
+			}
+			return nCount;
+		}
+
+		private void buttonPhoto_Click(object sender, EventArgs e)
+		{
+			tabControlWizard.SelectedTab = tabPageTopSettings;
+			tabControlSetting.SelectedTab = tabPageSettingPhoto;
+		}
+
+		private void radioButtonPhotoSize_CheckedChanged(object sender, EventArgs e)
+		{
+			numericUpDownPhotoWidth.Enabled = numericUpDownPhotoHeight.Enabled = comboBoxPhotoAspectRatio.Enabled = radioButtonPhotoChangeSize.Checked;
+			if (bInRestoringSettings)
+				return;
+			settings.PhotoChangeSize = radioButtonPhotoChangeSize.Checked;
+			settings.PhotoRotate = radioButtonPhotoRotateByOrientation.Checked;
+		}
+
+		bool bInPhotoValue;
+
+		private void numericUpDownPhoto_ValueChanged(object sender, EventArgs e)
+		{
+			if (bInRestoringSettings || bInPhotoValue)
+				return;
+			// 4:3, 3:2 and 16:9 keep the other side in ratio; Free leaves it.
+			double[] ratios = { 4.0 / 3, 3.0 / 2, 16.0 / 9, 0 };
+			int n = comboBoxPhotoAspectRatio.SelectedIndex;
+			bInPhotoValue = true;
+			if (n >= 0 && ratios[n] > 0)
+			{
+				if (sender == numericUpDownPhotoWidth)
+					numericUpDownPhotoHeight.Value = Math.Max(1, Math.Round(numericUpDownPhotoWidth.Value / (decimal)ratios[n]));
+				else
+					numericUpDownPhotoWidth.Value = Math.Min(numericUpDownPhotoWidth.Maximum, Math.Round(numericUpDownPhotoHeight.Value * (decimal)ratios[n]));
+			}
+			bInPhotoValue = false;
+			settings.PhotoWidth = numericUpDownPhotoWidth.Value;
+			settings.PhotoHeight = numericUpDownPhotoHeight.Value;
+			settings.PhotoAspectRatio = n;
+		}
+
+		private void textBoxExifInfo_TextChanged(object sender, EventArgs e)
+		{
+			if (bInRestoringSettings)
+				return;
+			settings.Artist = textBoxArtist.Text;
+			settings.Copyright = textBoxCopyright.Text;
+		}
+		#endregion
+
+		private void trackBarOpacity_Scroll(object sender, EventArgs e)
+		{
+		}
+
+		private void textBox_apiKey_TextChanged(object sender, EventArgs e)
+		{
+		}
+
+		private void linkLabelGM_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+		{
+		}
+
+		private void buttonPreview_Click(object sender, EventArgs e)
+		{
+		}
+
+		private void ModifyComment(object sender, EventArgs e)
+		{
+		}
+
+		private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+		{
+		}
+
+		private void comboBox_template_SelectedIndexChanged(object sender, EventArgs e)
+		{
+		}
+
+		private void buttonHtmlDetail_Click(object sender, EventArgs e)
+		{
+		}
+
+		private void textBoxCommentTextChanged(object sender, EventArgs e)
+		{
+		}
+
+		private void textBoxTitleTextChanged(object sender, EventArgs e)
+		{
+		}
+
+		private void toolStripStatusLabel3_Click(object sender, EventArgs e)
+		{
+		}
+
+		private void toolStripStatusLabel2_Click(object sender, EventArgs e)
+		{
+		}
+
+		private void NewToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+		}
+
+		private void AquireFromUSBSerialToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+		}
+
+		private void OpenToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+		}
+
+		private void SaveToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+		}
+
+		private void OptionToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+		}
+
+		private void HelpToolStripMenuItem1_Click(object sender, EventArgs e)
+		{
+		}
+
+		private void QuickHelpToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+		}
+
+		private void OpenHomePageToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+		}
+
+		private void AboutToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+		}
+
+		private void backgroundWorker_UploadingByFTP_DoWork(object sender, DoWorkEventArgs e)
+		{
+		}
+
+		private void backgroundWorker_UploadingByFTP_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+		{
+		}
+
+		private void backgroundWorker_UploadingByFTP_ProgressChanged(object sender, ProgressChangedEventArgs e)
+		{
+		}
+
+		private void button_login_Click(object sender, EventArgs e)
+		{
+		}
+
+		private void button_runandup_Click(object sender, EventArgs e)
+		{
+		}
+
+		private void buttonDetailKml_Click(object sender, EventArgs e)
+		{
+		}
+
+		private void trackBarLineThickness_Scroll(object sender, EventArgs e)
+		{
+		}
+
+		private void buttonColor_Click(object sender, EventArgs e)
+		{
+		}
+
+		private void buttonStaticMapDetail_Click(object sender, EventArgs e)
+		{
+		}
+
+		private void trackBarThicknessStaticMap_Scroll(object sender, EventArgs e)
+		{
+		}
+
+		private void trackBarOpacityStaticMap_Scroll(object sender, EventArgs e)
+		{
+		}
+
+		private void MainPanelSettingsChanged(object sender, EventArgs e)
+		{
+		}
+
+		private void button_setPrivacyPosition_Click(object sender, EventArgs e)
+		{
+		}
+
+		private void timerBatchT2g_Tick(object sender, EventArgs e)
+		{
+		}
+
+		private void backgroundWorkerPhoto_DoWork(object sender, DoWorkEventArgs e)
+		{
+		}
+
+		private void backgroundWorkerPhoto_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+		{
+		}
+
+		private void backgroundWorkerPhoto_ProgressChanged(object sender, ProgressChangedEventArgs e)
+		{
+		}
+
+		private void linkLabel_helpLocalFile_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+		{
+		}
+
+		private void button_dstFile_Click(object sender, EventArgs e)
+		{
+		}
+
+		private void buttonRunClick(object sender, EventArgs e)
+		{
+		}
+
+		private void linkLabel_helpFTP_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+		{
+		}
+
+		private void buttonRunKml_Click(object sender, EventArgs e)
+		{
+		}
+
+		private void buttonDstFileKml_Click(object sender, EventArgs e)
+		{
+		}
+
+		private void buttonRunStaticMap_Click(object sender, EventArgs e)
+		{
+		}
+
+		private void buttonCopyStaticMapTextToClipBoard_Click(object sender, EventArgs e)
+		{
+		}
+
+		private void buttonRunGPX_Click(object sender, EventArgs e)
+		{
+		}
+
+		private void buttonFileGPX_Click(object sender, EventArgs e)
+		{
+		}
+
+		private void buttonRunPhotoWithGio_Click(object sender, EventArgs e)
+		{
+		}
+
+		private void buttonPhotoFolder_Click(object sender, EventArgs e)
+		{
+		}
+
+		private void backgroundWorkerCheckVer_DoWork(object sender, DoWorkEventArgs e)
+		{
+		}
+
+		private void backgroundWorkerCheckVer_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+		{
+		}
+
+		void LoadTemplates()
+		{
+		}
+
+		void StartBatchMode()
+		{
+		}
 	}
 }

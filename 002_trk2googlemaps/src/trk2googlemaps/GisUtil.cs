@@ -117,11 +117,11 @@ namespace trk2googlemaps
 			dLat2 *= (Math.PI / 180);
 
 			// 赤道補正
-			dLng1 -= (0.0033597588100890844) * Math.Sin(2 * dLng1);
-			dLng2 -= (0.0033597588100890844) * Math.Sin(2 * dLng2);
+			dLat1 -= (0.0033597588100890844) * Math.Sin(2 * dLat1);
+			dLat2 -= (0.0033597588100890844) * Math.Sin(2 * dLat2);
 
-			dParallel = Math.Cos(dLng1) * Math.Cos(dLng2)
-						* Math.Cos(dLat1 - dLat2) + Math.Sin(dLng1) * Math.Sin(dLng2);
+			dParallel = Math.Cos(dLat1) * Math.Cos(dLat2)
+						* Math.Cos(dLng1 - dLng2) + Math.Sin(dLat1) * Math.Sin(dLat2);
 			double dTemp = Math.Sqrt(1 - Math.Pow(dParallel, 2));
 			if (dParallel == 0 || double.IsNaN(dTemp))
 				return 0;

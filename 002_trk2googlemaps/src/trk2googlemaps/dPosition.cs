@@ -1,5 +1,4 @@
 using System;
-using totalizator;
 
 namespace trk2googlemaps
 {

@@ -1,0 +1,114 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using trk2googlemaps;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace trk2googlemaps.Tests
+{
+	/// <summary>
+	/// Opens Form1 as the program does and reaches its controls and handlers.
+	/// </summary>
+	public class FormHelper : IDisposable
+	{
+		public Form1 Form;
+		public string Dir;
+
+		public FormHelper()
+		{
+			Dir = Path.Combine(Path.GetTempPath(), "t2gtest" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(Dir);
+			Form = new Form1();
+			Set("bBatchMode", true);
+			Form.Show();
+			Pump(() => false, 300);
+		}
+
+		public T Get<T>(string name)
+		{
+			return (T)typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(Form);
+		}
+
+		public void Set(string name, object value)
+		{
+			typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).SetValue(Form, value);
+		}
+
+		public object Call(string name, params object[] args)
+		{
+			return typeof(Form1).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(Form, args);
+		}
+
+		/// <summary>
+		/// Runs the message loop until the condition holds or the time is up.
+		/// </summary>
+		public static bool Pump(Func<bool> until, int ms = 20000)
+		{
+			DateTime end = DateTime.Now.AddMilliseconds(ms);
+			while (DateTime.Now < end)
+			{
+				Application.DoEvents();
+				if (until())
+					return true;
+				Thread.Sleep(20);
+			}
+			return until();
+		}
+
+		/// <summary>
+		/// Drops files on the drop button, as a user does.
+		/// </summary>
+		public void Drop(params string[] files)
+		{
+			DataObject data = new DataObject(DataFormats.FileDrop, files);
+			Call("button_Drop_DragDrop", Get<Button>("button_Drop"), new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+		}
+
+		public string Write(string name, string text)
+		{
+			string f = Path.Combine(Dir, name);
+			File.WriteAllText(f, text);
+			return f;
+		}
+
+		/// <summary>
+		/// A sentence with its checksum.
+		/// </summary>
+		public static string Nmea(string body)
+		{
+			int sum = 0;
+			foreach (char c in body)
+				sum ^= c;
+			return "$" + body + "*" + sum.ToString("X2") + "\r\n";
+		}
+
+		/// <summary>
+		/// A track log of n points one second apart going north-east, from the time given.
+		/// </summary>
+		public static string Track(int n, int hour, int minute, double lat = 35.0, double lon = 135.0)
+		{
+			StringBuilder sb = new StringBuilder();
+			DateTime t = new DateTime(2020, 5, 3, hour, minute, 0);
+			for (int i = 0; i < n; i++, t = t.AddSeconds(10))
+			{
+				double la = lat + i * 0.0005, lo = lon + i * 0.0003 * (i % 3);
+				string tm = t.ToString("HHmmss") + ".00";
+				string sla = string.Format("{0:00}{1:00.0000}", Math.Floor(la), (la - Math.Floor(la)) * 60);
+				string slo = string.Format("{0:000}{1:00.0000}", Math.Floor(lo), (lo - Math.Floor(lo)) * 60);
+				sb.Append(Nmea("GPGGA," + tm + "," + sla + ",N," + slo + ",E,1,08,1.0," + (100 + i) + ".0,M,0.0,M,,"));
+				sb.Append(Nmea("GPRMC," + tm + ",A," + sla + ",N," + slo + ",E,10.0,0.0," + t.ToString("ddMMyy") + ",,,A"));
+			}
+			return sb.ToString();
+		}
+
+		public void Dispose()
+		{
+			Form.Dispose();
+			Application.DoEvents();
+		}
+	}
+}
