@@ -47,5 +47,23 @@ namespace trk2googlemaps.Tests
 				Assert.Same(h.Get<TabPage>("tabPageOutputGPX"), h.Get<TabControl>("tabControlOutput").SelectedTab);
 			}
 		}
+	
+		[Fact]
+		public void TheSettingsAreThereAgainAfterClosingAndRestarting()
+		{
+			string title = "Title " + System.Guid.NewGuid();
+			using (FormHelper h = new FormHelper())
+			{
+				h.Get<TextBox>("textBoxHTMLtitle").Text = title;
+				h.Get<RadioButton>("radioButtonExportGPX").Checked = true;
+				h.Form.Close();
+			}
+			Properties.Settings.Default.Reload();
+			using (FormHelper h = new FormHelper())
+			{
+				Assert.Equal(title, h.Get<TextBox>("textBoxHTMLtitle").Text);
+				Assert.True(h.Get<RadioButton>("radioButtonExportGPX").Checked);
+			}
+		}
 	}
 }

@@ -496,6 +496,8 @@ namespace trk2googlemaps
 		public Form1()
 		{
 			InitializeComponent();
+			// Its ProgressChanged handler is wired, so it reports progress too.
+			backgroundWorker_LoadingPhotos.WorkerReportsProgress = true;
 			stFileList = new ArrayList();
 			templateList = new ArrayList();
 			wmArray = new ArrayList();

@@ -96,8 +96,8 @@ namespace trk2googlemaps
 			wmeta.szPhoto = stFilename;
 			FileInfo	fi = new FileInfo(stFilename);
 			// File time is the fallback when the image has neither the original nor the modified
-			// date tag; hh gives a 12-hour clock.
-			wmeta.pt.szDate	= fi.LastWriteTime.ToString("yyyy:MM:dd hh:mm:ss");
+			// date tag.
+			wmeta.pt.szDate	= fi.LastWriteTime.ToString("yyyy:MM:dd HH:mm:ss");
 			int	datetimeItem	= Array.IndexOf(idList, 0x9003);
 			if (datetimeItem >= 0) {
 				PropertyItem pi = (PropertyItem) bitmapP.PropertyItems[datetimeItem];
