@@ -109,6 +109,13 @@ namespace trk2googlemaps.Tests
 		{
 			Form.Dispose();
 			Application.DoEvents();
+			try
+			{
+				Directory.Delete(Dir, true);
+			}
+			catch (IOException)
+			{
+			}
 		}
 	}
 }
