@@ -26,6 +26,7 @@ namespace t2g.lib
 			ArrayList points = new ArrayList();
 			string[] lines = File.ReadAllLines(szFile);
 			string szGgaTime = null;
+			string szRmcTime = null;
 			int nGgaAlt = 0;
 			for (int i = 0; i < lines.Length; i++)
 			{
@@ -38,9 +39,9 @@ namespace t2g.lib
 				{
 					szGgaTime = f[1];
 					nGgaAlt = (int)Math.Round(double.Parse(f[9], CultureInfo.InvariantCulture));
-					dPosition last = points.Count > 0 ? (dPosition)points[points.Count - 1] : null;
-					if (last != null && last.szComment == szGgaTime)
-						last.nAltitude = nGgaAlt;
+					// A $GPGGA after its $GPRMC gives the altitude to that point.
+					if (szRmcTime == szGgaTime)
+						((dPosition)points[points.Count - 1]).nAltitude = nGgaAlt;
 				}
 				else if (f[0].EndsWith("RMC") && f.Length > 9 && f[2] == "A")
 				{
@@ -52,16 +53,12 @@ namespace t2g.lib
 						p.dSpeed = double.Parse(f[7], CultureInfo.InvariantCulture) * 1.852;
 					if (f[1] == szGgaTime)
 						p.nAltitude = nGgaAlt;
-					// szComment holds the sentence time until the file is read, so that a $GPGGA
-					// after its $GPRMC still finds the point.
-					p.szComment = f[1];
+					szRmcTime = f[1];
 					points.Add(p);
 				}
 			}
 			if (points.Count == 0)
 				throw new InvalidDataException(Path.GetFileName(szFile) + ": no NMEA $GPRMC sentence");
-			foreach (dPosition p in points)
-				p.szComment = "";
 			((dPosition)points[0]).pt = dPosition.PointType.FileStart;
 			((dPosition)points[points.Count - 1]).pt = (points.Count == 1) ? dPosition.PointType.FileIsolation : dPosition.PointType.FileEnd;
 			if (cb != null)

@@ -4,6 +4,7 @@ using System.Collections;
 using System.ComponentModel;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using AddressTranslator;
@@ -873,10 +874,18 @@ namespace trk2googlemaps
 			e.Result = new object[] { result, szErrors };
 		}
 
+		/// <summary>
+		/// Shows a file worker's progress; UserState is the file.
+		/// </summary>
+		void ShowFileProgress(string szVerb, ProgressChangedEventArgs e)
+		{
+			toolStripStatusLabel1.Text = string.Format("{0} {1}: {2}%", szVerb, Path.GetFileName((string)e.UserState), e.ProgressPercentage);
+		}
+
 		private void backgroundWorkerAnalyzeTrack_ProgressChanged(object sender, ProgressChangedEventArgs e)
 		{
 			fileInProgress = (string)e.UserState;
-			toolStripStatusLabel1.Text = string.Format("Reading {0}: {1}%", Path.GetFileName(fileInProgress), e.ProgressPercentage);
+			ShowFileProgress("Reading", e);
 		}
 
 		private void backgroundWorkerAnalyzeTrack_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -965,26 +974,16 @@ namespace trk2googlemaps
 				if (lla != null)
 					p.szLocation = lla.Convert((float)p.dLongitude, (float)p.dLatitude);
 			}
-			// The most telling point first; a stable sort keeps the order of equal points.
+			// The most telling point first; OrderByDescending is stable, so equal points keep their order.
 			ArrayList sorted = new ArrayList(ends);
-			dPosition[] m = (dPosition[])middles.ToArray(typeof(dPosition));
-			double[] keys = new double[m.Length];
-			int[] order = new int[m.Length];
-			for (int i = 0; i < m.Length; i++)
-			{
-				keys[i] = -m[i].dDiff;
-				order[i] = i;
-			}
-			Array.Sort(order, delegate(int a, int b) { int c = keys[a].CompareTo(keys[b]); return c != 0 ? c : a.CompareTo(b); });
-			foreach (int i in order)
-				sorted.Add(m[i]);
+			sorted.AddRange(middles.Cast<dPosition>().OrderByDescending(p => p.dDiff).ToArray());
 			for (int i = 0; i < sorted.Count; i++)
 				((dPosition)sorted[i]).nPriority = i + 1;
 		}
 
 		private void backgroundWorkerPreProcessLog_ProgressChanged(object sender, ProgressChangedEventArgs e)
 		{
-			toolStripStatusLabel1.Text = string.Format("Processing {0}: {1}%", Path.GetFileName((string)e.UserState), e.ProgressPercentage);
+			ShowFileProgress("Processing", e);
 		}
 
 		private void backgroundWorkerPreProcessLog_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -1279,10 +1278,20 @@ namespace trk2googlemaps
 				foreach (dPosition p in points)
 					p.szLocation = lonLatToAddress.Convert((float)p.dLongitude, (float)p.dLatitude);
 			foreach (ArrayList wpts in wmArrays.Values)
-				foreach (WaypointsMeta wm in wpts)
-					if (wm.szLatitude != "")
-						wm.szLocation = lonLatToAddress.Convert(float.Parse(wm.szLongitude), float.Parse(wm.szLatitude));
+				SetLocations(wpts);
 			toolStripStatusLabel1.Text = "Address data: " + szPath;
+		}
+
+		/// <summary>
+		/// Gives the waypoints that have a position their address, once address data is read.
+		/// </summary>
+		void SetLocations(ArrayList wpts)
+		{
+			if (lonLatToAddress == null)
+				return;
+			foreach (WaypointsMeta wm in wpts)
+				if (wm.szLatitude != "")
+					wm.szLocation = lonLatToAddress.Convert(float.Parse(wm.szLongitude), float.Parse(wm.szLatitude));
 		}
 		#endregion
 
@@ -1327,9 +1336,7 @@ namespace trk2googlemaps
 					listBoxSrcWaypointFiles.Items.Remove(de.Key);
 					continue;
 				}
-				if (lonLatToAddress != null)
-					foreach (WaypointsMeta wm in (ArrayList)de.Value)
-						wm.szLocation = lonLatToAddress.Convert(float.Parse(wm.szLongitude), float.Parse(wm.szLatitude));
+				SetLocations((ArrayList)de.Value);
 				wmArrays[de.Key] = de.Value;
 				szLast = (string)de.Key;
 			}
@@ -1452,7 +1459,7 @@ namespace trk2googlemaps
 
 		private void backgroundWorkerAnalyzeGPX_ProgressChanged(object sender, ProgressChangedEventArgs e)
 		{
-			toolStripStatusLabel1.Text = string.Format("Reading {0}: {1}%", Path.GetFileName((string)e.UserState), e.ProgressPercentage);
+			ShowFileProgress("Reading", e);
 		}
 
 		private void backgroundWorkerAnalyzeGPX_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -1467,9 +1474,7 @@ namespace trk2googlemaps
 				object[] r = (object[])de.Value;
 				tkArrays[de.Key] = r[0];
 				wmArrays[de.Key] = r[1];
-				if (lonLatToAddress != null)
-					foreach (WaypointsMeta wm in (ArrayList)r[1])
-						wm.szLocation = lonLatToAddress.Convert(float.Parse(wm.szLongitude), float.Parse(wm.szLatitude));
+				SetLocations((ArrayList)r[1]);
 			}
 			toolStripStatusLabel1.Text = string.Format("{0} GPX file(s) registered", listBoxSrcGPXFiles.Items.Count);
 			if (strAnalyzeGPXError != "")
@@ -1508,7 +1513,7 @@ namespace trk2googlemaps
 
 		private void backgroundWorker_LoadingPhotos_ProgressChanged(object sender, ProgressChangedEventArgs e)
 		{
-			toolStripStatusLabel1.Text = string.Format("Loading {0}: {1}%", Path.GetFileName((string)e.UserState), e.ProgressPercentage);
+			ShowFileProgress("Loading", e);
 		}
 
 		private void backgroundWorker_LoadingPhotos_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -1594,30 +1599,37 @@ namespace trk2googlemaps
 				DateTime dtCamera;
 				if (!DateTime.TryParseExact(wm.pt.szDate, "yyyy:MM:dd HH:mm:ss", CultureInfo.InvariantCulture, DateTimeStyles.None, out dtCamera))
 					continue;
-				DateTime dt = dtCamera - LocalOffset - TimeSpan.FromSeconds(dDiff);
-				foreach (ArrayList points in AllTracks)
-				{
-					for (int i = 1; i < points.Count; i++)
-					{
-						dPosition a = (dPosition)points[i - 1];
-						dPosition b = (dPosition)points[i];
-						if (dt < a.dt || dt > b.dt)
-							continue;
-						double r = (b.dt == a.dt) ? 0 : (dt - a.dt).TotalSeconds / (b.dt - a.dt).TotalSeconds;
-						wm.szLatitude = (a.dLatitude + (b.dLatitude - a.dLatitude) * r).ToString();
-						wm.szLongitude = (a.dLongitude + (b.dLongitude - a.dLongitude) * r).ToString();
-						wm.szAltitude = ((int)Math.Round(a.nAltitude + (b.nAltitude - a.nAltitude) * r)).ToString();
-						wm.dt = dt;
-						// Marks a position taken from a track, so that a new difference moves it again.
-						wm.ptt = WaypointsMeta.PhotoTypeTags.PhotoTypeByFile;
-						nCount++;
-						break;
-					}
-					if (wm.dt == dt)
-						break;
-				}
+				if (SetPositionAt(wm, dtCamera - LocalOffset - TimeSpan.FromSeconds(dDiff)))
+					nCount++;
 			}
 			return nCount;
+		}
+
+		/// <summary>
+		/// Puts the position of the first track that spans dt, interpolated between its two
+		/// points, into wm; false when no track spans it.
+		/// </summary>
+		bool SetPositionAt(WaypointsMeta wm, DateTime dt)
+		{
+			foreach (ArrayList points in AllTracks)
+			{
+				for (int i = 1; i < points.Count; i++)
+				{
+					dPosition a = (dPosition)points[i - 1];
+					dPosition b = (dPosition)points[i];
+					if (dt < a.dt || dt > b.dt)
+						continue;
+					double r = (b.dt == a.dt) ? 0 : (dt - a.dt).TotalSeconds / (b.dt - a.dt).TotalSeconds;
+					wm.szLatitude = (a.dLatitude + (b.dLatitude - a.dLatitude) * r).ToString();
+					wm.szLongitude = (a.dLongitude + (b.dLongitude - a.dLongitude) * r).ToString();
+					wm.szAltitude = ((int)Math.Round(a.nAltitude + (b.nAltitude - a.nAltitude) * r)).ToString();
+					wm.dt = dt;
+					// Marks a position taken from a track, so that a new difference moves it again.
+					wm.ptt = WaypointsMeta.PhotoTypeTags.PhotoTypeByFile;
+					return true;
+				}
+			}
+			return false;
 		}
 
 		private void buttonPhoto_Click(object sender, EventArgs e)

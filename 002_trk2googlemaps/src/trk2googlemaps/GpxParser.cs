@@ -133,6 +133,7 @@ namespace trk2googlemaps
 			g.metadata = new gpx.metadataType();
 			g.metadata.name = szTitle;
 			g.metadata.desc = szComment;
+			dPosition privacy = new dPosition(ps.dPrivacyLatitude, ps.dPrivacyLongitude, 0, new DateTime());
 			ArrayList trks = new ArrayList();
 			foreach (ArrayList points in tracks)
 			{
@@ -140,7 +141,6 @@ namespace trk2googlemaps
 					continue;
 				dPosition first = (dPosition)points[0];
 				dPosition last = (dPosition)points[points.Count - 1];
-				dPosition privacy = new dPosition(ps.dPrivacyLatitude, ps.dPrivacyLongitude, 0, new DateTime());
 				ArrayList segs = new ArrayList();
 				ArrayList pts = new ArrayList();
 				foreach (dPosition p in points)
