@@ -18,6 +18,16 @@ namespace trk2googlemaps.Tests
 		public Form1 Form;
 		public string Dir;
 
+		/// <summary>
+		/// The program reads its templates beside the running exe, which in a test run is the test host.
+		/// </summary>
+		static FormHelper()
+		{
+			string dst = Path.Combine(Application.StartupPath, "Templates");
+			if (Path.GetFullPath(dst) != Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Templates")))
+				GisUtil.CopyDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Templates"), dst);
+		}
+
 		public FormHelper()
 		{
 			Dir = Path.Combine(Path.GetTempPath(), "t2gtest" + Guid.NewGuid().ToString("N"));

@@ -654,13 +654,6 @@ namespace trk2googlemaps
 				if (bw.IsBusy && bw.WorkerSupportsCancellation)
 					bw.CancelAsync();
 			}
-			settings.ApiKey = textBox_apiKey.Text;
-			settings.HtmlTitle = textBoxHTMLtitle.Text;
-			settings.HtmlComment = textBoxHTMLcomment.Text;
-			settings.KmlTitle = textBoxKMLtitle.Text;
-			settings.KmlComment = textBoxKMLcomment.Text;
-			settings.GpxTitle = textBoxGPXtitle.Text;
-			settings.GpxComment = textBoxGPXcomment.Text;
 			settings.DstFile = textBox_dstFile.Text;
 			settings.DstKmlFile = textBoxDstKmlFile.Text;
 			settings.GpxFile = textBoxGPXfile.Text;
@@ -672,10 +665,6 @@ namespace trk2googlemaps
 			settings.LineColor = lineColor;
 			settings.LineColorKml = lineColorKml;
 			settings.LineColorStaticMap = pictureBoxColorStaticMap.BackColor;
-			settings.OpacityKml = trackBarOpacityKml.Value;
-			settings.ThicknessKml = trackBarLineThickness.Value;
-			settings.OpacityStaticMap = trackBarOpacityStaticMap.Value;
-			settings.ThicknessStaticMap = trackBarThicknessStaticMap.Value;
 			settings.Points = nPoint;
 			settings.MapWidth = nWidth;
 			settings.MapHeight = nHeight;
@@ -1679,45 +1668,701 @@ namespace trk2googlemaps
 		}
 		#endregion
 
-		private void trackBarOpacity_Scroll(object sender, EventArgs e)
+		#region HTML のテンプレート
+		void LoadTemplates()
 		{
-		}
-
-		private void textBox_apiKey_TextChanged(object sender, EventArgs e)
-		{
-		}
-
-		private void linkLabelGM_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
-		{
-		}
-
-		private void buttonPreview_Click(object sender, EventArgs e)
-		{
-		}
-
-		private void ModifyComment(object sender, EventArgs e)
-		{
-		}
-
-		private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
-		{
+			try
+			{
+				templateList = new TemplateReader().ListTemplate();
+			}
+			catch (Exception exc)
+			{
+				toolStripStatusLabel1.Text = "Templates not read: " + exc.Message;
+				return;
+			}
+			if (templateList == null)
+				return;
+			bInRestoringSettings = true;
+			foreach (TemplateInfo ti in templateList)
+			{
+				comboBox_template.Items.Add(ti);
+				if (ti.strId == settings.Template || comboBox_template.SelectedIndex < 0)
+					comboBox_template.SelectedItem = ti;
+			}
+			bInRestoringSettings = false;
 		}
 
 		private void comboBox_template_SelectedIndexChanged(object sender, EventArgs e)
 		{
+			TemplateInfo ti = comboBox_template.SelectedItem as TemplateInfo;
+			if (ti == null)
+				return;
+			UpdateTrkData();
+			linkLabel1.Enabled = ti.strSampleUrl != "";
+			if (!bInRestoringSettings)
+				settings.Template = ti.strId;
 		}
 
-		private void buttonHtmlDetail_Click(object sender, EventArgs e)
+		private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
+			TemplateInfo ti = comboBox_template.SelectedItem as TemplateInfo;
+			if (ti != null)
+				OpenPage(ti.strSampleUrl);
 		}
 
-		private void textBoxCommentTextChanged(object sender, EventArgs e)
+		private void linkLabelGM_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
+			OpenPage("https://developers.google.com/maps/documentation/javascript/get-api-key");
+		}
+
+		/// <summary>
+		/// Opens a page or file with the program the system has for it.
+		/// </summary>
+		void OpenPage(string szUrl)
+		{
+			try
+			{
+				System.Diagnostics.Process.Start(szUrl);
+			}
+			catch (Exception exc)
+			{
+				ShowMessage(szUrl + "\r\n" + exc.Message);
+			}
+		}
+
+		private void textBox_apiKey_TextChanged(object sender, EventArgs e)
+		{
+			if (!bInRestoringSettings)
+				settings.ApiKey = textBox_apiKey.Text;
 		}
 
 		private void textBoxTitleTextChanged(object sender, EventArgs e)
 		{
+			if (bInRestoringSettings)
+				return;
+			settings.HtmlTitle = textBoxHTMLtitle.Text;
+			settings.KmlTitle = textBoxKMLtitle.Text;
+			settings.GpxTitle = textBoxGPXtitle.Text;
 		}
+
+		private void textBoxCommentTextChanged(object sender, EventArgs e)
+		{
+			if (bInRestoringSettings)
+				return;
+			settings.HtmlComment = textBoxHTMLcomment.Text;
+			settings.KmlComment = textBoxKMLcomment.Text;
+			settings.GpxComment = textBoxGPXcomment.Text;
+		}
+
+		/// <summary>
+		/// Wraps the selected text of the comment box beside the button in the button's HTML tag.
+		/// </summary>
+		private void ModifyComment(object sender, EventArgs e)
+		{
+			Button b = (Button)sender;
+			TextBox tb = b.Name.EndsWith("Kml") ? textBoxKMLcomment : textBoxHTMLcomment;
+			string sel = tb.SelectedText;
+			string[] names = { "Bold", "Underline", "Italic", "Slant", "Link", "HorizontalLine", "Large", "Color" };
+			string[] opens = { "<b>", "<u>", "<i>", "<s>", "<a href=\"" + sel + "\">", "<hr>", "<big>", "<font color=\"red\">" };
+			string[] closes = { "</b>", "</u>", "</i>", "</s>", "</a>", "", "</big>", "</font>" };
+			int n = Array.IndexOf(names, b.Name.Substring("buttonModify".Length).Replace("Kml", ""));
+			tb.SelectedText = opens[n] + sel + closes[n];
+			tb.Focus();
+		}
+
+		private void buttonHtmlDetail_Click(object sender, EventArgs e)
+		{
+			ShowDetail(f10);
+		}
+
+		private void buttonStaticMapDetail_Click(object sender, EventArgs e)
+		{
+			ShowDetail(f10);
+		}
+
+		private void buttonDetailKml_Click(object sender, EventArgs e)
+		{
+			ShowDetail(f10b);
+		}
+
+		/// <summary>
+		/// The detail dialog: points drawn, map size and line pattern, and the HTML line or the
+		/// KML altitude mode.
+		/// </summary>
+		void ShowDetail(Form10 f)
+		{
+			bool bKml = (f == f10b);
+			f.numericUpDownPoints.Value = nPoint;
+			f.numericUpDownWidth.Value = nWidth;
+			f.numericUpDownHeight.Value = nHeight;
+			f.comboBoxLinePattern.SelectedIndex = bKml ? settings.LinePatternKml : settings.LinePattern;
+			f.comboBoxAltitudeMode.SelectedIndex = settings.AltitudeMode;
+			f.buttonLineColor.BackColor = f.lineColor = lineColor;
+			f.numericUpDownOpacity.Value = settings.Opacity;
+			f.numericUpDownLineWidth.Value = settings.LineWidth;
+			if (f.ShowDialog(this) != DialogResult.OK)
+				return;
+			nPoint = (int)f.numericUpDownPoints.Value;
+			nWidth = (int)f.numericUpDownWidth.Value;
+			nHeight = (int)f.numericUpDownHeight.Value;
+			if (bKml)
+			{
+				settings.LinePatternKml = f.comboBoxLinePattern.SelectedIndex;
+				settings.AltitudeMode = f.comboBoxAltitudeMode.SelectedIndex;
+				return;
+			}
+			settings.LinePattern = f.comboBoxLinePattern.SelectedIndex;
+			lineColor = f.lineColor;
+			settings.Opacity = (int)f.numericUpDownOpacity.Value;
+			settings.LineWidth = (int)f.numericUpDownLineWidth.Value;
+		}
+		#endregion
+
+		#region 出力
+		/// <summary>
+		/// Every registered waypoint (waypoint files and GPX files) in list order.
+		/// </summary>
+		ArrayList AllWaypoints
+		{
+			get
+			{
+				ArrayList wpts = new ArrayList();
+				foreach (ListBox lb in new ListBox[] { listBoxSrcWaypointFiles, listBoxSrcGPXFiles })
+					foreach (string f in lb.Items)
+						if (wmArrays[f] != null)
+							wpts.AddRange((ArrayList)wmArrays[f]);
+				return wpts;
+			}
+		}
+
+		/// <summary>
+		/// The photos that have a position.
+		/// </summary>
+		ArrayList PlacedPhotos
+		{
+			get { return new ArrayList(photoArray.Cast<WaypointsMeta>().Where(wm => wm.szLatitude != "").ToArray()); }
+		}
+
+		/// <summary>
+		/// The points of every track, one file after another, with their zoom levels for nPoint.
+		/// </summary>
+		ArrayList AllPoints()
+		{
+			ArrayList points = new ArrayList();
+			foreach (ArrayList t in AllTracks)
+				points.AddRange(t);
+			if (points.Count > 0)
+				PLEncoder.CalcZoomLevel(points, nPoint);
+			return points;
+		}
+
+		static string AppVersion
+		{
+			get { return string.Format("{0}.{1}.{2}", nAppMajorVersion, nAppMinorVersion, nAppBuild); }
+		}
+
+		static string Inv(double d)
+		{
+			return d.ToString(CultureInfo.InvariantCulture);
+		}
+
+		/// <summary>
+		/// Writes an output to the file, choosing the file first when none is set, and reports
+		/// where it went or why it failed.
+		/// </summary>
+		void RunOutput(TextBox tbFile, string szFilter, Action<string> write)
+		{
+			if (tbFile.Text == "")
+				ChooseFile(tbFile, szFilter);
+			if (tbFile.Text == "")
+				return;
+			try
+			{
+				write(tbFile.Text);
+				toolStripStatusLabel1.Text = "Written: " + tbFile.Text;
+			}
+			catch (Exception exc)
+			{
+				ShowMessage("Not written: " + exc.Message);
+			}
+		}
+
+		void ChooseFile(TextBox tbFile, string szFilter)
+		{
+			SaveFileDialog sfd = new SaveFileDialog();
+			sfd.Filter = szFilter;
+			sfd.FileName = tbFile.Text;
+			if (sfd.ShowDialog(this) == DialogResult.OK)
+				tbFile.Text = sfd.FileName;
+		}
+
+		/// <summary>
+		/// An empty folder under the temporary folder.
+		/// </summary>
+		static string NewTempFolder(string szName)
+		{
+			string dir = Path.Combine(Path.GetTempPath(), szName);
+			if (Directory.Exists(dir))
+				Directory.Delete(dir, true);
+			Directory.CreateDirectory(dir);
+			return dir;
+		}
+
+		private void button_dstFile_Click(object sender, EventArgs e)
+		{
+			ChooseFile(textBox_dstFile, "HTML (*.html)|*.html");
+		}
+
+		private void buttonRunClick(object sender, EventArgs e)
+		{
+			RunOutput(textBox_dstFile, "HTML (*.html)|*.html", WriteHtml);
+		}
+
+		/// <summary>
+		/// Writes the page of the selected template, and into its folder the photos and thumbnails,
+		/// the graph image, the KMZ and the GPX that the template does not disable.
+		/// </summary>
+		void WriteHtml(string szFile)
+		{
+			TemplateInfo ti = comboBox_template.SelectedItem as TemplateInfo;
+			TemplateReader tr = new TemplateReader();
+			UpdateTrkData();
+			if (ti == null || tr.ReadTemplate(ti) != 0)
+				throw new Exception("The template was not read.");
+			string dir = Path.GetDirectoryName(Path.GetFullPath(szFile));
+			string name = Path.GetFileNameWithoutExtension(szFile);
+			ArrayList points = AllPoints();
+			Hashtable pl = new Hashtable();
+			dRect rect = new dRect();
+			PLEncoder.CreateEncodings(points, lineColor, settings.Opacity / 100f, settings.LineWidth, settings.LinePattern, pl, ref rect, LocalOffset);
+			StringBuilder markers = new StringBuilder();
+			foreach (WaypointsMeta wm in AllWaypoints)
+				if (wm.szLatitude != "")
+					markers.Append(FillMarker(tr, "waypoint", wm, "", ""));
+			if (!ti.IsDisable(TemplateInfo.Flags.TI_Photo))
+			{
+				foreach (WaypointsMeta wm in PlacedPhotos)
+				{
+					// A 128 pixel thumbnail and a photo of up to 640 pixels, turned upright.
+					Size thumb = new Size();
+					GisUtil.CreateAndSavePhotos(dir, wm.szPhoto, ref thumb, wm, 0x01, true, settings.Artist, settings.Copyright, "trk2googlemaps " + AppVersion);
+					string szPhoto = Path.GetFileNameWithoutExtension(wm.szPhoto);
+					markers.Append(FillMarker(tr, "photo", wm, szPhoto + ".jpg", szPhoto + "-thumb.jpg"));
+				}
+			}
+			if (!ti.IsDisable(TemplateInfo.Flags.TI_Graph))
+				gb.SaveImage(Path.Combine(dir, name + "-graph.png"), points, (GraphBuilder.GraphType)Math.Max(0, comboBoxGraphType.SelectedIndex), nWidth, 240);
+			if (!ti.IsDisable(TemplateInfo.Flags.TI_Kmz))
+				WriteKml(Path.Combine(dir, name + ".kmz"), true, textBoxHTMLtitle.Text, textBoxHTMLcomment.Text);
+			if (!ti.IsDisable(TemplateInfo.Flags.TI_Gpx))
+				WriteGpx(Path.Combine(dir, name + ".gpx"), textBoxHTMLtitle.Text, textBoxHTMLcomment.Text);
+			string page = tr.stFormat.Replace("%TITLE%", System.Web.HttpUtility.HtmlEncode(textBoxHTMLtitle.Text))
+				.Replace("%COMMENT%", textBoxHTMLcomment.Text).Replace("%APIKEY%", textBox_apiKey.Text)
+				// The strings go into script string literals, where a backslash escapes.
+				.Replace("%ENCODEDPOINTS%", ((string)pl["encodedPoints"]).Replace(@"\", @"\\"))
+				.Replace("%ENCODEDLEVELS%", ((string)pl["encodedLevels"]).Replace(@"\", @"\\"))
+				.Replace("%COLORS%", (string)pl["colorString"]).Replace("%OPACITIES%", (string)pl["opacityString"])
+				.Replace("%WIDTHS%", (string)pl["widthString"]).Replace("%MARKERS%", markers.ToString())
+				.Replace("%NORTH%", Inv(rect.lefttop.dLatitude)).Replace("%WEST%", Inv(rect.lefttop.dLongitude))
+				.Replace("%SOUTH%", Inv(rect.rightbottom.dLatitude)).Replace("%EAST%", Inv(rect.rightbottom.dLongitude))
+				.Replace("%WIDTH%", nWidth.ToString()).Replace("%HEIGHT%", nHeight.ToString())
+				.Replace("%GRAPH%", name + "-graph.png").Replace("%KMZ%", name + ".kmz").Replace("%GPX%", name + ".gpx");
+			File.WriteAllText(szFile, page, Encoding.UTF8);
+		}
+
+		/// <summary>
+		/// The block of the template's parts file with the waypoint or photo filled in.
+		/// </summary>
+		static string FillMarker(TemplateReader tr, string szBlock, WaypointsMeta wm, string szPhoto, string szThumb)
+		{
+			int n = tr.strTitleList.IndexOf(szBlock);
+			if (n < 0)
+				return "";
+			Func<string, string> js = s => System.Web.HttpUtility.JavaScriptStringEncode(System.Web.HttpUtility.HtmlEncode(s));
+			return ((string)tr.strTemplateList[n]).Replace("%LAT%", Inv(double.Parse(wm.szLatitude))).Replace("%LNG%", Inv(double.Parse(wm.szLongitude)))
+				.Replace("%NAME%", js(wm.szName != "" ? wm.szName : Path.GetFileName(wm.szPhoto)))
+				.Replace("%DESCRIPTION%", js((wm.szDescription + " " + wm.szComments + " " + wm.szLocation).Trim()))
+				.Replace("%PHOTO%", js(Uri.EscapeDataString(szPhoto))).Replace("%THUMB%", js(Uri.EscapeDataString(szThumb)));
+		}
+
+		private void buttonPreview_Click(object sender, EventArgs e)
+		{
+			string dir = NewTempFolder("trk2googlemaps-preview");
+			string f = Path.Combine(dir, (sender == buttonPreviewKml) ? "preview.kml" : "index.html");
+			try
+			{
+				if (sender == buttonPreviewKml)
+					WriteKml(f, false, textBoxKMLtitle.Text, textBoxKMLcomment.Text);
+				else
+					WriteHtml(f);
+			}
+			catch (Exception exc)
+			{
+				ShowMessage("Not written: " + exc.Message);
+				return;
+			}
+			tabControlInfo.SelectedTab = tabPageInfoWeb;
+			webBrowser.Navigate(new Uri(f));
+		}
+
+		/// <summary>
+		/// The FTP address of the upload folder, ending with a slash.
+		/// </summary>
+		string FtpFolderUrl
+		{
+			get
+			{
+				string szFolder = textBox_uploadfolder.Text.Trim('/');
+				return "ftp://" + textBox_server.Text + "/" + (szFolder == "" ? "" : szFolder + "/");
+			}
+		}
+
+		private void button_login_Click(object sender, EventArgs e)
+		{
+			try
+			{
+				System.Net.FtpWebRequest req = (System.Net.FtpWebRequest)System.Net.WebRequest.Create(FtpFolderUrl);
+				req.Credentials = new System.Net.NetworkCredential(textBox_id.Text, maskedTextBox_password.Text);
+				req.Method = System.Net.WebRequestMethods.Ftp.ListDirectory;
+				req.GetResponse().Close();
+				ShowMessage("Logged in to " + FtpFolderUrl);
+			}
+			catch (Exception exc)
+			{
+				ShowMessage("Login failed: " + exc.Message);
+			}
+		}
+
+		private void button_runandup_Click(object sender, EventArgs e)
+		{
+			if (backgroundWorker_UploadingByFTP.IsBusy)
+				return;
+			string dir = NewTempFolder("trk2googlemaps-upload");
+			string name = (textBox_dstFile.Text == "") ? "index.html" : Path.GetFileName(textBox_dstFile.Text);
+			try
+			{
+				WriteHtml(Path.Combine(dir, name));
+			}
+			catch (Exception exc)
+			{
+				ShowMessage("Not written: " + exc.Message);
+				return;
+			}
+			backgroundWorker_UploadingByFTP.RunWorkerAsync(new object[] { dir, FtpFolderUrl,
+				new System.Net.NetworkCredential(textBox_id.Text, maskedTextBox_password.Text) });
+		}
+
+		private void backgroundWorker_UploadingByFTP_DoWork(object sender, DoWorkEventArgs e)
+		{
+			BackgroundWorker bw = (BackgroundWorker)sender;
+			object[] a = (object[])e.Argument;
+			string[] files = Directory.GetFiles((string)a[0]);
+			System.Net.WebClient wc = new System.Net.WebClient();
+			wc.Credentials = (System.Net.NetworkCredential)a[2];
+			for (int i = 0; i < files.Length; i++)
+			{
+				if (bw.CancellationPending)
+				{
+					e.Cancel = true;
+					return;
+				}
+				wc.UploadFile((string)a[1] + Uri.EscapeDataString(Path.GetFileName(files[i])), files[i]);
+				bw.ReportProgress((i + 1) * 100 / files.Length, files[i]);
+			}
+			e.Result = files.Length + " file(s) uploaded to " + a[1];
+		}
+
+		private void backgroundWorker_UploadingByFTP_ProgressChanged(object sender, ProgressChangedEventArgs e)
+		{
+			ShowFileProgress("Uploading", e);
+		}
+
+		private void backgroundWorker_UploadingByFTP_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+		{
+			if (e.Error != null)
+				ShowMessage("Upload failed: " + e.Error.Message);
+			else if (!e.Cancelled)
+				toolStripStatusLabel1.Text = (string)e.Result;
+		}
+
+		private void buttonDstFileKml_Click(object sender, EventArgs e)
+		{
+			ChooseFile(textBoxDstKmlFile, radioButtonKmz.Checked ? "KMZ (*.kmz)|*.kmz" : "KML (*.kml)|*.kml");
+		}
+
+		private void buttonRunKml_Click(object sender, EventArgs e)
+		{
+			bool bKmz = radioButtonKmz.Checked;
+			if (textBoxDstKmlFile.Text != "")
+				textBoxDstKmlFile.Text = Path.ChangeExtension(textBoxDstKmlFile.Text, bKmz ? ".kmz" : ".kml");
+			RunOutput(textBoxDstKmlFile, bKmz ? "KMZ (*.kmz)|*.kmz" : "KML (*.kml)|*.kml",
+				f => WriteKml(f, bKmz, textBoxKMLtitle.Text, textBoxKMLcomment.Text));
+		}
+
+		/// <summary>
+		/// Writes the tracks, a line per segment in the KML colour, opacity and width (patterns 3 to
+		/// 5 colour by segment, file or day as PLEncoder does), and the waypoints and the photos
+		/// with a position as placemarks. A KMZ is a zip holding doc.kml and the photos.
+		/// </summary>
+		void WriteKml(string szFile, bool bKmz, string szTitle, string szComment)
+		{
+			ArrayList photos = PlacedPhotos;
+			int nPattern = settings.LinePatternKml;
+			string szAltitudeMode = (settings.AltitudeMode == 1) ? "absolute" : "clampToGround";
+			MemoryStream ms = new MemoryStream();
+			System.Xml.XmlWriterSettings xws = new System.Xml.XmlWriterSettings();
+			xws.Indent = true;
+			using (System.Xml.XmlWriter w = System.Xml.XmlWriter.Create(ms, xws))
+			{
+				w.WriteStartElement("kml", "http://www.opengis.net/kml/2.2");
+				w.WriteStartElement("Document");
+				w.WriteElementString("name", szTitle);
+				w.WriteStartElement("description");
+				w.WriteCData(szComment);
+				w.WriteEndElement();
+				LoopColor lc = new LoopColor();
+				Color c = lineColorKml;
+				DateTime dtLastDay = DateTime.MinValue;
+				bool bNewFile = true;
+				ArrayList points = AllPoints();
+				StringBuilder sb = new StringBuilder();
+				for (int i = 0; i < points.Count; i++)
+				{
+					dPosition p = (dPosition)points[i];
+					if (p.nZoomLevel >= 0)
+						sb.AppendFormat(CultureInfo.InvariantCulture, "{0},{1},{2} ", p.dLongitude, p.dLatitude, p.nAltitude);
+					if (!GpxParser.IsSegmentEnd(p) && i < points.Count - 1)
+						continue;
+					if (sb.Length > 0)
+					{
+						DateTime dtDay = (p.dt + LocalOffset).Date;
+						if (nPattern == 3 || (nPattern == 4 && bNewFile) || (nPattern == 5 && dtDay != dtLastDay))
+							c = lc.GetNextColor();
+						dtLastDay = dtDay;
+						bNewFile = false;
+						w.WriteStartElement("Placemark");
+						w.WriteStartElement("Style");
+						w.WriteStartElement("LineStyle");
+						w.WriteElementString("color", string.Format("{0:x2}{1:x2}{2:x2}{3:x2}", trackBarOpacityKml.Value * 255 / 100, c.B, c.G, c.R));
+						w.WriteElementString("width", trackBarLineThickness.Value.ToString());
+						w.WriteEndElement();
+						w.WriteEndElement();
+						w.WriteStartElement("LineString");
+						w.WriteElementString("tessellate", "1");
+						w.WriteElementString("altitudeMode", szAltitudeMode);
+						w.WriteElementString("coordinates", sb.ToString().Trim());
+						w.WriteEndElement();
+						w.WriteEndElement();
+						sb.Length = 0;
+					}
+					if (p.pt == dPosition.PointType.FileEnd || p.pt == dPosition.PointType.FileIsolation)
+						bNewFile = true;
+				}
+				ArrayList wpts = AllWaypoints;
+				wpts.AddRange(photos);
+				foreach (WaypointsMeta wm in wpts)
+				{
+					if (wm.szLatitude == "")
+						continue;
+					w.WriteStartElement("Placemark");
+					w.WriteElementString("name", (wm.szName != "") ? wm.szName : Path.GetFileName(wm.szPhoto));
+					w.WriteStartElement("description");
+					w.WriteCData((wm.szPhoto == "" ? "" : "<img src=\"" + (bKmz ? Uri.EscapeDataString(Path.GetFileName(wm.szPhoto)) : new Uri(wm.szPhoto).AbsoluteUri)
+						+ "\" width=\"320\"><br>") + System.Web.HttpUtility.HtmlEncode((wm.szDescription + " " + wm.szComments + " " + wm.szLocation).Trim()));
+					w.WriteEndElement();
+					w.WriteStartElement("Point");
+					w.WriteElementString("altitudeMode", szAltitudeMode);
+					w.WriteElementString("coordinates", Inv(double.Parse(wm.szLongitude)) + "," + Inv(double.Parse(wm.szLatitude)) + ","
+						+ (wm.szAltitude == "" ? "0" : wm.szAltitude));
+					w.WriteEndElement();
+					w.WriteEndElement();
+				}
+				w.WriteEndElement();
+				w.WriteEndElement();
+			}
+			if (!bKmz)
+			{
+				File.WriteAllBytes(szFile, ms.ToArray());
+				return;
+			}
+			using (System.IO.Compression.ZipArchive za = new System.IO.Compression.ZipArchive(File.Create(szFile), System.IO.Compression.ZipArchiveMode.Create))
+			{
+				using (Stream s = za.CreateEntry("doc.kml").Open())
+					ms.WriteTo(s);
+				foreach (WaypointsMeta wm in photos)
+				{
+					byte[] data = File.ReadAllBytes(wm.szPhoto);
+					using (Stream s = za.CreateEntry(Path.GetFileName(wm.szPhoto)).Open())
+						s.Write(data, 0, data.Length);
+				}
+			}
+		}
+
+		private void buttonColor_Click(object sender, EventArgs e)
+		{
+			PictureBox pb = (sender == buttonColorStaticMap) ? pictureBoxColorStaticMap : pictureBoxKmlColor;
+			ColorDialog cd = new ColorDialog();
+			cd.Color = pb.BackColor;
+			if (cd.ShowDialog(this) != DialogResult.OK)
+				return;
+			pb.BackColor = cd.Color;
+			if (pb == pictureBoxKmlColor)
+				lineColorKml = cd.Color;
+		}
+
+		private void trackBarOpacity_Scroll(object sender, EventArgs e)
+		{
+			settings.OpacityKml = trackBarOpacityKml.Value;
+		}
+
+		private void trackBarLineThickness_Scroll(object sender, EventArgs e)
+		{
+			settings.ThicknessKml = trackBarLineThickness.Value;
+		}
+
+		private void trackBarOpacityStaticMap_Scroll(object sender, EventArgs e)
+		{
+			settings.OpacityStaticMap = trackBarOpacityStaticMap.Value;
+		}
+
+		private void trackBarThicknessStaticMap_Scroll(object sender, EventArgs e)
+		{
+			settings.ThicknessStaticMap = trackBarThicknessStaticMap.Value;
+		}
+
+		/// <summary>
+		/// The static map URL: size, map type, key and a path per segment in the colour with its
+		/// opacity and the weight.
+		/// </summary>
+		private void buttonRunStaticMap_Click(object sender, EventArgs e)
+		{
+			ArrayList points = AllPoints();
+			Hashtable pl = new Hashtable();
+			dRect rect = new dRect();
+			Color c = pictureBoxColorStaticMap.BackColor;
+			// Pattern 1: one colour, and no joining line between the segments.
+			PLEncoder.CreateEncodings(points, c, 1, trackBarThicknessStaticMap.Value, 1, pl, ref rect, LocalOffset);
+			StringBuilder sb = new StringBuilder(string.Format("https://maps.googleapis.com/maps/api/staticmap?size={0}x{1}&maptype={2}",
+				numericUpDownWidthStaticMap.Value, numericUpDownHeightStaticMap.Value, comboBoxMapTypeStaticMap.Text));
+			foreach (string s in ((string)pl["encodedPoints"]).Split(new string[] { "\",\r\n" }, StringSplitOptions.RemoveEmptyEntries))
+				sb.AppendFormat("&path=color:0x{0:X2}{1:X2}{2:X2}{3:X2}|weight:{4}|enc:{5}", c.R, c.G, c.B, trackBarOpacityStaticMap.Value * 255 / 100,
+					trackBarThicknessStaticMap.Value, Uri.EscapeDataString(s.TrimStart('"')));
+			textBoxStaticMapResult.Text = sb.Append("&key=" + textBox_apiKey.Text).ToString();
+			tabControlInfo.SelectedTab = tabPageInfoWeb;
+			webBrowser.Navigate(textBoxStaticMapResult.Text);
+		}
+
+		private void buttonCopyStaticMapTextToClipBoard_Click(object sender, EventArgs e)
+		{
+			if (textBoxStaticMapResult.Text != "")
+				Clipboard.SetText(textBoxStaticMapResult.Text);
+		}
+
+		private void buttonFileGPX_Click(object sender, EventArgs e)
+		{
+			ChooseFile(textBoxGPXfile, "GPX (*.gpx)|*.gpx");
+		}
+
+		private void buttonRunGPX_Click(object sender, EventArgs e)
+		{
+			RunOutput(textBoxGPXfile, "GPX (*.gpx)|*.gpx", f => WriteGpx(f, textBoxGPXtitle.Text, textBoxGPXcomment.Text));
+		}
+
+		/// <summary>
+		/// The tracks, waypoints and photos with a position as GPX, with the GPX settings'
+		/// altitude and privacy rules.
+		/// </summary>
+		void WriteGpx(string szFile, string szTitle, string szComment)
+		{
+			privacySettings ps = new privacySettings();
+			ps.bStartPointPrivacy = checkBox_startpoint_privacy.Checked;
+			ps.bEndPointPrivacy = checkBox_endpoint_privacy.Checked;
+			ps.bPrivacyPosition = checkBox_settingPosition.Checked;
+			ps.dPrivacyLatitude = settings.PrivacyLatitude;
+			ps.dPrivacyLongitude = settings.PrivacyLongitude;
+			ps.nPrivacyRadius = (int)numericUpDown_privacy_radius.Value;
+			ArrayList wpts = AllWaypoints;
+			wpts.AddRange(PlacedPhotos);
+			GpxParser.Write(szFile, szTitle, szComment, AllTracks, wpts, checkBox_altitudeZero.Checked, ps);
+		}
+
+		private void button_setPrivacyPosition_Click(object sender, EventArgs e)
+		{
+			if (prevdpos == null)
+			{
+				ShowMessage("Select a point in the track point list first.");
+				return;
+			}
+			settings.PrivacyLatitude = prevdpos.dLatitude;
+			settings.PrivacyLongitude = prevdpos.dLongitude;
+			textBox_privacyPosition.Text = string.Format("{0}, {1}", settings.PrivacyLatitude, settings.PrivacyLongitude);
+		}
+
+		private void MainPanelSettingsChanged(object sender, EventArgs e)
+		{
+			if (bInRestoringSettings)
+				return;
+			settings.AltitudeZero = checkBox_altitudeZero.Checked;
+			settings.StartPointPrivacy = checkBox_startpoint_privacy.Checked;
+			settings.EndPointPrivacy = checkBox_endpoint_privacy.Checked;
+			settings.PositionPrivacy = checkBox_settingPosition.Checked;
+			settings.PrivacyRadius = numericUpDown_privacy_radius.Value;
+		}
+
+		private void buttonPhotoFolder_Click(object sender, EventArgs e)
+		{
+			FolderBrowserDialog fbd = new FolderBrowserDialog();
+			fbd.SelectedPath = textBoxPhotoFolder.Text;
+			if (fbd.ShowDialog(this) == DialogResult.OK)
+				textBoxPhotoFolder.Text = fbd.SelectedPath;
+		}
+
+		private void buttonRunPhotoWithGio_Click(object sender, EventArgs e)
+		{
+			if (textBoxPhotoFolder.Text == "")
+				buttonPhotoFolder_Click(sender, e);
+			if (textBoxPhotoFolder.Text == "" || backgroundWorkerPhoto.IsBusy)
+				return;
+			// No thumbnail; the original size (4) or the size given (5), turned upright unless
+			// 0x1000 asks to keep it as stored.
+			int nPhotoType = (radioButtonPhotoChangeSize.Checked ? 0x35 : 0x34) | (radioButtonPhotoDontRotate.Checked ? 0x1000 : 0);
+			backgroundWorkerPhoto.RunWorkerAsync(new object[] { textBoxPhotoFolder.Text, PlacedPhotos, nPhotoType,
+				new Size((int)numericUpDownPhotoWidth.Value, (int)numericUpDownPhotoHeight.Value), textBoxArtist.Text, textBoxCopyright.Text });
+		}
+
+		private void backgroundWorkerPhoto_DoWork(object sender, DoWorkEventArgs e)
+		{
+			BackgroundWorker bw = (BackgroundWorker)sender;
+			object[] a = (object[])e.Argument;
+			ArrayList photos = (ArrayList)a[1];
+			for (int i = 0; i < photos.Count; i++)
+			{
+				if (bw.CancellationPending)
+				{
+					e.Cancel = true;
+					return;
+				}
+				WaypointsMeta wm = (WaypointsMeta)photos[i];
+				Size size = (Size)a[3];
+				GisUtil.CreateAndSavePhotos((string)a[0], wm.szPhoto, ref size, wm, (int)a[2], true, (string)a[4], (string)a[5], "trk2googlemaps " + AppVersion);
+				bw.ReportProgress((i + 1) * 100 / photos.Count, wm.szPhoto);
+			}
+			e.Result = string.Format("{0} photo(s) written to {1}", photos.Count, a[0]);
+		}
+
+		private void backgroundWorkerPhoto_ProgressChanged(object sender, ProgressChangedEventArgs e)
+		{
+			ShowFileProgress("Writing", e);
+		}
+
+		private void backgroundWorkerPhoto_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+		{
+			if (e.Error != null)
+				ShowMessage("Photos not written: " + e.Error.Message);
+			else if (!e.Cancelled)
+				toolStripStatusLabel1.Text = (string)e.Result;
+		}
+		#endregion
 
 		private void toolStripStatusLabel3_Click(object sender, EventArgs e)
 		{
@@ -1763,71 +2408,7 @@ namespace trk2googlemaps
 		{
 		}
 
-		private void backgroundWorker_UploadingByFTP_DoWork(object sender, DoWorkEventArgs e)
-		{
-		}
-
-		private void backgroundWorker_UploadingByFTP_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
-		{
-		}
-
-		private void backgroundWorker_UploadingByFTP_ProgressChanged(object sender, ProgressChangedEventArgs e)
-		{
-		}
-
-		private void button_login_Click(object sender, EventArgs e)
-		{
-		}
-
-		private void button_runandup_Click(object sender, EventArgs e)
-		{
-		}
-
-		private void buttonDetailKml_Click(object sender, EventArgs e)
-		{
-		}
-
-		private void trackBarLineThickness_Scroll(object sender, EventArgs e)
-		{
-		}
-
-		private void buttonColor_Click(object sender, EventArgs e)
-		{
-		}
-
-		private void buttonStaticMapDetail_Click(object sender, EventArgs e)
-		{
-		}
-
-		private void trackBarThicknessStaticMap_Scroll(object sender, EventArgs e)
-		{
-		}
-
-		private void trackBarOpacityStaticMap_Scroll(object sender, EventArgs e)
-		{
-		}
-
-		private void MainPanelSettingsChanged(object sender, EventArgs e)
-		{
-		}
-
-		private void button_setPrivacyPosition_Click(object sender, EventArgs e)
-		{
-		}
-
 		private void timerBatchT2g_Tick(object sender, EventArgs e)
-		{
-		}
-
-		private void backgroundWorkerPhoto_DoWork(object sender, DoWorkEventArgs e)
-		{
-		}
-
-		private void backgroundWorkerPhoto_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
-		{
-		}
-
-		private void backgroundWorkerPhoto_ProgressChanged(object sender, ProgressChangedEventArgs e)
 		{
 		}
 
@@ -1835,47 +2416,7 @@ namespace trk2googlemaps
 		{
 		}
 
-		private void button_dstFile_Click(object sender, EventArgs e)
-		{
-		}
-
-		private void buttonRunClick(object sender, EventArgs e)
-		{
-		}
-
 		private void linkLabel_helpFTP_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
-		{
-		}
-
-		private void buttonRunKml_Click(object sender, EventArgs e)
-		{
-		}
-
-		private void buttonDstFileKml_Click(object sender, EventArgs e)
-		{
-		}
-
-		private void buttonRunStaticMap_Click(object sender, EventArgs e)
-		{
-		}
-
-		private void buttonCopyStaticMapTextToClipBoard_Click(object sender, EventArgs e)
-		{
-		}
-
-		private void buttonRunGPX_Click(object sender, EventArgs e)
-		{
-		}
-
-		private void buttonFileGPX_Click(object sender, EventArgs e)
-		{
-		}
-
-		private void buttonRunPhotoWithGio_Click(object sender, EventArgs e)
-		{
-		}
-
-		private void buttonPhotoFolder_Click(object sender, EventArgs e)
 		{
 		}
 
@@ -1884,10 +2425,6 @@ namespace trk2googlemaps
 		}
 
 		private void backgroundWorkerCheckVer_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
-		{
-		}
-
-		void LoadTemplates()
 		{
 		}
 

@@ -351,7 +351,7 @@ namespace trk2googlemaps
 
 				imageOut = CreateThumbnail(image, thumbSizes[nTypeNum], thumbSizes[nTypeNum], nAspectOrig);
 
-				imageOut.Save(string.Format(@"{0}\{1}-thumb.jpg", szPath, szFilename), ImageFormat.Jpeg);
+				imageOut.Save(Path.Combine(szPath, szFilename + "-thumb.jpg"), ImageFormat.Jpeg);
 				thumbSize = imageOut.Size;
 				imageOut.Dispose();
 			}
@@ -399,7 +399,7 @@ namespace trk2googlemaps
 					{
 					}
 				}
-				imageOut.Save(string.Format(@"{0}\{1}.jpg", szPath, szFilename), ImageFormat.Jpeg);
+				imageOut.Save(Path.Combine(szPath, szFilename + ".jpg"), ImageFormat.Jpeg);
 				imageOut.Dispose();
 				image.Dispose();
 				return;
@@ -441,7 +441,7 @@ namespace trk2googlemaps
 				}
 			}
 
-			final.Save(string.Format(@"{0}\{1}.jpg", szPath, szFilename), ImageFormat.Jpeg);
+			final.Save(Path.Combine(szPath, szFilename + ".jpg"), ImageFormat.Jpeg);
 			final.Dispose();
 			if (final != image)
 				image.Dispose();

@@ -150,8 +150,7 @@ namespace trk2googlemaps
 						|| (ps.bPrivacyPosition && IsNear(p, privacy, ps.nPrivacyRadius));
 					if (!bHide)
 						pts.Add(ToWpt(p.dLatitude, p.dLongitude, bAltitudeZero ? 0 : p.nAltitude, p.dt, null));
-					if (p.pt == dPosition.PointType.End || p.pt == dPosition.PointType.FileEnd
-						|| p.pt == dPosition.PointType.Isolation || p.pt == dPosition.PointType.FileIsolation)
+					if (IsSegmentEnd(p))
 						AddSegment(segs, pts);
 				}
 				AddSegment(segs, pts);
@@ -173,6 +172,12 @@ namespace trk2googlemaps
 			g.wpt = (gpx.wptType[])w.ToArray(typeof(gpx.wptType));
 			using (StreamWriter sw = new StreamWriter(szFile))
 				xs.Serialize(sw, g);
+		}
+
+		internal static bool IsSegmentEnd(dPosition p)
+		{
+			return p.pt == dPosition.PointType.End || p.pt == dPosition.PointType.FileEnd
+				|| p.pt == dPosition.PointType.Isolation || p.pt == dPosition.PointType.FileIsolation;
 		}
 
 		static void AddSegment(ArrayList segs, ArrayList pts)

@@ -91,6 +91,14 @@ namespace trk2googlemaps
 		}
 
 		/// <summary>
+		/// The name shown in the template list.
+		/// </summary>
+		public override string ToString()
+		{
+			return strName;
+		}
+
+		/// <summary>
 		/// Flags can only be set here, never cleared; an unknown value throws.
 		/// </summary>
 		public void SetDisableFlag(Flags f)
