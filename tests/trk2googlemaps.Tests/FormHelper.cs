@@ -19,13 +19,16 @@ namespace trk2googlemaps.Tests
 		public string Dir;
 
 		/// <summary>
-		/// The program reads its templates beside the running exe, which in a test run is the test host.
+		/// The program reads its templates and help page beside the running exe, which in a test run
+		/// is the test host.
 		/// </summary>
 		static FormHelper()
 		{
-			string dst = Path.Combine(Application.StartupPath, "Templates");
-			if (Path.GetFullPath(dst) != Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Templates")))
-				GisUtil.CopyDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Templates"), dst);
+			string src = AppDomain.CurrentDomain.BaseDirectory;
+			if (Path.GetFullPath(Application.StartupPath) == Path.GetFullPath(src).TrimEnd('/'))
+				return;
+			GisUtil.CopyDirectory(Path.Combine(src, "Templates"), Path.Combine(Application.StartupPath, "Templates"));
+			File.Copy(Path.Combine(src, "help.html"), Path.Combine(Application.StartupPath, "help.html"), true);
 		}
 
 		public FormHelper()

@@ -642,7 +642,7 @@ namespace trk2googlemaps
 			LoadTemplates();
 			if (settings.CheckVersion)
 				backgroundWorkerCheckVer.RunWorkerAsync(settings.VersionUrl);
-			StartBatchMode();
+			StartBatchMode(Environment.GetCommandLineArgs());
 		}
 
 		private void Form1_FormClosing(object sender, FormClosingEventArgs e)
@@ -1722,7 +1722,11 @@ namespace trk2googlemaps
 		{
 			try
 			{
-				System.Diagnostics.Process.Start(szUrl);
+				// Mono's shell execute opens no page here, so on Unix the desktop's opener is started by name.
+				if (Environment.OSVersion.Platform == PlatformID.Unix)
+					System.Diagnostics.Process.Start("xdg-open", "\"" + szUrl + "\"");
+				else
+					System.Diagnostics.Process.Start(szUrl);
 			}
 			catch (Exception exc)
 			{
@@ -2364,72 +2368,326 @@ namespace trk2googlemaps
 		}
 		#endregion
 
-		private void toolStripStatusLabel3_Click(object sender, EventArgs e)
-		{
-		}
-
-		private void toolStripStatusLabel2_Click(object sender, EventArgs e)
-		{
-		}
-
+		#region プロジェクトとバッチモード
 		private void NewToolStripMenuItem_Click(object sender, EventArgs e)
 		{
+			foreach (ListBox lb in new ListBox[] { listBoxSrcTrackFiles, listBoxSrcWaypointFiles, listBoxSrcGPXFiles, listBoxSrcPhotoFiles })
+				lb.Items.Clear();
+			tkArrays.Clear();
+			wmArrays.Clear();
+			photoArray.Clear();
+			stFileList.Clear();
+			imageListIcon.Images.Clear();
+			listViewInfo.Items.Clear();
+			listViewTrackInfo.Items.Clear();
+			strCurrentWptList = "";
+			prevdpos = null;
+			UpdateTrkData();
 		}
 
-		private void AquireFromUSBSerialToolStripMenuItem_Click(object sender, EventArgs e)
+		/// <summary>
+		/// The boxes whose text a project keeps.
+		/// </summary>
+		TextBox[] ProjectTextBoxes
 		{
-		}
-
-		private void OpenToolStripMenuItem_Click(object sender, EventArgs e)
-		{
+			get { return new TextBox[] { textBoxHTMLtitle, textBoxHTMLcomment, textBoxKMLtitle, textBoxKMLcomment, textBoxGPXtitle, textBoxGPXcomment,
+				textBox_dstFile, textBoxDstKmlFile, textBoxGPXfile, textBoxPhotoFolder }; }
 		}
 
 		private void SaveToolStripMenuItem_Click(object sender, EventArgs e)
 		{
+			SaveFileDialog sfd = new SaveFileDialog();
+			sfd.Filter = "trk2googlemaps project (*.t2g)|*.t2g";
+			if (sfd.ShowDialog(this) == DialogResult.OK)
+				SaveProject(sfd.FileName);
 		}
 
-		private void OptionToolStripMenuItem_Click(object sender, EventArgs e)
+		/// <summary>
+		/// Writes the registered files and the choices of the wizard as a .t2g project file.
+		/// </summary>
+		void SaveProject(string szFile)
 		{
+			System.Xml.XmlWriterSettings xws = new System.Xml.XmlWriterSettings();
+			xws.Indent = true;
+			using (System.Xml.XmlWriter w = System.Xml.XmlWriter.Create(szFile, xws))
+			{
+				w.WriteStartElement("trk2googlemaps");
+				foreach (ListBox lb in new ListBox[] { listBoxSrcTrackFiles, listBoxSrcWaypointFiles, listBoxSrcGPXFiles, listBoxSrcPhotoFiles })
+					foreach (string f in lb.Items)
+						if (File.Exists(f))
+							w.WriteElementString("file", f);
+				w.WriteElementString("export", Array.FindIndex(ExportRadioButtons, rb => rb.Checked).ToString());
+				w.WriteElementString("kmz", radioButtonKmz.Checked.ToString());
+				TemplateInfo ti = comboBox_template.SelectedItem as TemplateInfo;
+				w.WriteElementString("template", (ti == null) ? "" : ti.strId);
+				foreach (TextBox tb in ProjectTextBoxes)
+				{
+					w.WriteStartElement("text");
+					w.WriteAttributeString("name", tb.Name);
+					w.WriteString(tb.Text);
+					w.WriteEndElement();
+				}
+			}
+			toolStripStatusLabel1.Text = "Saved " + szFile;
 		}
 
-		private void HelpToolStripMenuItem1_Click(object sender, EventArgs e)
+		private void OpenToolStripMenuItem_Click(object sender, EventArgs e)
 		{
+			OpenFileDialog ofd = new OpenFileDialog();
+			ofd.Filter = "trk2googlemaps project (*.t2g)|*.t2g";
+			if (ofd.ShowDialog(this) == DialogResult.OK)
+				OpenProject(ofd.FileName);
 		}
 
-		private void QuickHelpToolStripMenuItem_Click(object sender, EventArgs e)
+		/// <summary>
+		/// Clears the window, then registers the files of a .t2g project file and restores its choices.
+		/// </summary>
+		void OpenProject(string szFile)
 		{
+			System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+			doc.Load(szFile);
+			NewToolStripMenuItem_Click(null, EventArgs.Empty);
+			ArrayList files = new ArrayList();
+			foreach (System.Xml.XmlElement el in doc.DocumentElement.ChildNodes)
+			{
+				if (el.Name == "file")
+					files.Add(el.InnerText);
+				else if (el.Name == "export" && el.InnerText != "-1")
+					ExportRadioButtons[int.Parse(el.InnerText)].Checked = true;
+				else if (el.Name == "kmz")
+					radioButtonKml.Checked = !(radioButtonKmz.Checked = bool.Parse(el.InnerText));
+				else if (el.Name == "template")
+				{
+					foreach (TemplateInfo ti in comboBox_template.Items)
+						if (ti.strId == el.InnerText)
+							comboBox_template.SelectedItem = ti;
+				}
+				else if (el.Name == "text")
+				{
+					foreach (TextBox tb in ProjectTextBoxes)
+						if (tb.Name == el.GetAttribute("name"))
+							tb.Text = el.InnerText;
+				}
+			}
+			RegisterFiles((string[])files.ToArray(typeof(string)));
+			toolStripStatusLabel1.Text = "Opened " + szFile;
 		}
 
-		private void OpenHomePageToolStripMenuItem_Click(object sender, EventArgs e)
+		/// <summary>
+		/// Started with a .t2g file as its argument, the program opens it, writes its output once
+		/// the inputs are read, and closes.
+		/// </summary>
+		void StartBatchMode(string[] args)
 		{
+			if (args.Length < 2 || Path.GetExtension(args[1]).ToLower() != ".t2g")
+				return;
+			bBatchMode = true;
+			try
+			{
+				OpenProject(args[1]);
+			}
+			catch (Exception exc)
+			{
+				Console.Error.WriteLine(args[1] + ": " + exc.Message);
+				Close();
+				return;
+			}
+			timerBatchT2g.Start();
 		}
 
-		private void AboutToolStripMenuItem_Click(object sender, EventArgs e)
-		{
-		}
+		bool bBatchOutputStarted;
 
 		private void timerBatchT2g_Tick(object sender, EventArgs e)
 		{
+			foreach (DictionaryEntry de in queued)
+				if (((BackgroundWorker)de.Key).IsBusy || ((ArrayList)de.Value).Count > 0)
+					return;
+			if (backgroundWorkerPhoto.IsBusy || backgroundWorker_UploadingByFTP.IsBusy)
+				return;
+			if (!bBatchOutputStarted)
+			{
+				bBatchOutputStarted = true;
+				EventHandler[] runs = { buttonRunClick, buttonRunKml_Click, buttonRunStaticMap_Click, buttonRunGPX_Click, buttonRunPhotoWithGio_Click };
+				runs[Math.Max(0, Array.FindIndex(ExportRadioButtons, rb => rb.Checked))](this, EventArgs.Empty);
+				Console.WriteLine(toolStripStatusLabel1.Text);
+				return;
+			}
+			timerBatchT2g.Stop();
+			Close();
 		}
+		#endregion
 
-		private void linkLabel_helpLocalFile_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+		#region オプションと新しい版
+		private void OptionToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-		}
-
-		private void linkLabel_helpFTP_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
-		{
+			FormOption fo = new FormOption();
+			fo.comboBoxLanguage.SelectedIndex = Math.Max(0, Array.IndexOf(FormOption.nLanguages, settings.Language));
+			fo.comboBoxLevel.SelectedIndex = (lonLatToAddress == null) ? -1 : lonLatToAddress.cl;
+			// The level belongs to the address data, so it is set once that is read.
+			fo.comboBoxLevel.Enabled = lonLatToAddress != null;
+			fo.checkBoxCheckVersion.Checked = settings.CheckVersion;
+			fo.textBoxSerialPort.Text = settings.SerialPort;
+			fo.numericUpDownBaudRate.Value = settings.SerialBaudRate;
+			if (fo.ShowDialog(this) != DialogResult.OK)
+				return;
+			if (lonLatToAddress != null)
+				lonLatToAddress.cl = fo.comboBoxLevel.SelectedIndex;
+			settings.CheckVersion = fo.checkBoxCheckVersion.Checked;
+			settings.SerialPort = fo.textBoxSerialPort.Text;
+			settings.SerialBaudRate = (int)fo.numericUpDownBaudRate.Value;
+			int nLanguage = FormOption.nLanguages[fo.comboBoxLanguage.SelectedIndex];
+			if (nLanguage == settings.Language)
+				return;
+			// Program.Main starts the window again under the language while this marker file is there.
+			settings.Language = nLanguage;
+			File.WriteAllText(Path.GetTempPath() + "t2g__rebo.ot", "");
+			Close();
 		}
 
 		private void backgroundWorkerCheckVer_DoWork(object sender, DoWorkEventArgs e)
 		{
+			e.Result = GisUtil.CheckLatestVersion((string)e.Argument);
 		}
 
+		/// <summary>
+		/// The version file holds version=major.minor.build and may hold url= (where to get it) and
+		/// info= (a notice).
+		/// </summary>
 		private void backgroundWorkerCheckVer_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
+			System.Collections.Generic.Dictionary<string, string> dic = e.Result as System.Collections.Generic.Dictionary<string, string>;
+			Version v;
+			if (e.Error != null || dic == null || !dic.ContainsKey("version") || !Version.TryParse(dic["version"], out v))
+				return;
+			if (v <= new Version((int)nAppMajorVersion, (int)nAppMinorVersion, (int)nAppBuild))
+				return;
+			toolStripStatusLabel2.Text = "Version " + v + " is available";
+			toolStripStatusLabel2.Tag = dic.ContainsKey("url") ? dic["url"] : settings.HomePageUrl;
+			if (dic.ContainsKey("info"))
+				toolStripStatusLabel3.Text = dic["info"];
 		}
 
-		void StartBatchMode()
+		private void toolStripStatusLabel2_Click(object sender, EventArgs e)
 		{
+			if (toolStripStatusLabel2.Tag != null)
+				OpenPage((string)toolStripStatusLabel2.Tag);
 		}
+
+		private void toolStripStatusLabel3_Click(object sender, EventArgs e)
+		{
+			OpenHomePageToolStripMenuItem_Click(sender, e);
+		}
+		#endregion
+
+		#region ヘルプ
+		/// <summary>
+		/// The help page beside the exe, in the language of the window where there is one.
+		/// </summary>
+		static string HelpFile
+		{
+			get { return GisUtil.GetGlobalizedFilename(Path.Combine(Application.StartupPath, "help.html")); }
+		}
+
+		void OpenHelp(string szSection)
+		{
+			OpenPage(new Uri(Path.GetFullPath(HelpFile)).AbsoluteUri + szSection);
+		}
+
+		private void HelpToolStripMenuItem1_Click(object sender, EventArgs e)
+		{
+			OpenHelp("");
+		}
+
+		private void linkLabel_helpLocalFile_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+		{
+			OpenHelp("#html");
+		}
+
+		private void linkLabel_helpFTP_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+		{
+			OpenHelp("#ftp");
+		}
+
+		private void QuickHelpToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			tabControlInfo.SelectedTab = tabPageInfoWeb;
+			webBrowser.Navigate(new Uri(Path.GetFullPath(HelpFile)));
+		}
+
+		private void OpenHomePageToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			OpenPage(settings.HomePageUrl);
+		}
+
+		private void AboutToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			ShowMessage("trk2googlemaps " + AppVersion + "\r\nGPS logs to Google Maps pages, KML/KMZ, static maps, GPX and photos with their position.");
+		}
+		#endregion
+
+		#region GPS 受信機
+		/// <summary>
+		/// Reads the NMEA sentences that the GPS receiver on the serial port sends until it falls
+		/// silent for three seconds, saves them as a track log in the documents folder and
+		/// registers it.
+		/// </summary>
+		private void AquireFromUSBSerialToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			StringBuilder sb = new StringBuilder();
+			System.IO.Ports.SerialPort sp = new System.IO.Ports.SerialPort(settings.SerialPort, settings.SerialBaudRate);
+			Cursor = Cursors.WaitCursor;
+			try
+			{
+				Stream s;
+				try
+				{
+					sp.Open();
+					s = sp.BaseStream;
+				}
+				catch (IOException)
+				{
+					// A pseudo-terminal (as the stand-in receiver is) has no modem lines for SerialPort
+					// to set, so it is read as a file.
+					s = new FileStream(settings.SerialPort, FileMode.Open, FileAccess.Read);
+				}
+				toolStripStatusLabel1.Text = "Reading from " + settings.SerialPort;
+				statusStrip.Refresh();
+				StreamReader sr = new StreamReader(s, Encoding.ASCII);
+				while (true)
+				{
+					System.Threading.Tasks.Task<string> t = System.Threading.Tasks.Task.Run(() => sr.ReadLine());
+					try
+					{
+						if (!t.Wait(3000) || t.Result == null)
+							break;
+					}
+					catch (AggregateException)
+					{
+						break;
+					}
+					if (t.Result.StartsWith("$"))
+						sb.Append(t.Result.Trim() + "\r\n");
+				}
+			}
+			catch (Exception exc)
+			{
+				ShowMessage("The GPS receiver was not read: " + exc.Message);
+				return;
+			}
+			finally
+			{
+				sp.Dispose();
+				Cursor = Cursors.Default;
+			}
+			if (sb.Length == 0)
+			{
+				ShowMessage("Nothing came from " + settings.SerialPort);
+				return;
+			}
+			string szFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "gps" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".nmea");
+			File.WriteAllText(szFile, sb.ToString());
+			RegisterFiles(new string[] { szFile });
+		}
+		#endregion
 	}
 }

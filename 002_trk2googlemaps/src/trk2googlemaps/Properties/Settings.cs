@@ -429,6 +429,14 @@ namespace trk2googlemaps.Properties
 		}
 
 		[System.Configuration.UserScopedSettingAttribute()]
+		[System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8000/")]
+		public string HomePageUrl
+		{
+			get { return ((string)(this["HomePageUrl"])); }
+			set { this["HomePageUrl"] = value; }
+		}
+
+		[System.Configuration.UserScopedSettingAttribute()]
 		[System.Configuration.DefaultSettingValueAttribute("")]
 		public string FtpServer
 		{
