@@ -1355,7 +1355,7 @@ namespace trk2googlemaps
 			listViewInfo.Items.Clear();
 			foreach (WaypointsMeta wm in wpts)
 			{
-				ListViewItem item = new ListViewItem(new string[] { (wm.szName != "") ? wm.szName : Path.GetFileName(wm.szPhoto),
+				ListViewItem item = new ListViewItem(new string[] { wm.GetName(),
 					(wm.szLatitude == "") ? "" : wm.GetLatitudeDEG() + " " + wm.GetLongitudeDEG() });
 				item.Tag = wm;
 				if (wm.thumbnail != null)
@@ -1957,7 +1957,7 @@ namespace trk2googlemaps
 			if (!ti.IsDisable(TemplateInfo.Flags.TI_Graph))
 				gb.SaveImage(Path.Combine(dir, name + "-graph.png"), points, (GraphBuilder.GraphType)Math.Max(0, comboBoxGraphType.SelectedIndex), nWidth, 240);
 			if (!ti.IsDisable(TemplateInfo.Flags.TI_Kmz))
-				WriteKml(Path.Combine(dir, name + ".kmz"), true, textBoxHTMLtitle.Text, textBoxHTMLcomment.Text);
+				WriteKml(Path.Combine(dir, name + ".kmz"), points, true, textBoxHTMLtitle.Text, textBoxHTMLcomment.Text);
 			if (!ti.IsDisable(TemplateInfo.Flags.TI_Gpx))
 				WriteGpx(Path.Combine(dir, name + ".gpx"), textBoxHTMLtitle.Text, textBoxHTMLcomment.Text);
 			string page = tr.stFormat.Replace("%TITLE%", System.Web.HttpUtility.HtmlEncode(textBoxHTMLtitle.Text))
@@ -1984,8 +1984,8 @@ namespace trk2googlemaps
 				return "";
 			Func<string, string> js = s => System.Web.HttpUtility.JavaScriptStringEncode(System.Web.HttpUtility.HtmlEncode(s));
 			return ((string)tr.strTemplateList[n]).Replace("%LAT%", Inv(double.Parse(wm.szLatitude))).Replace("%LNG%", Inv(double.Parse(wm.szLongitude)))
-				.Replace("%NAME%", js(wm.szName != "" ? wm.szName : Path.GetFileName(wm.szPhoto)))
-				.Replace("%DESCRIPTION%", js((wm.szDescription + " " + wm.szComments + " " + wm.szLocation).Trim()))
+				.Replace("%NAME%", js(wm.GetName()))
+				.Replace("%DESCRIPTION%", js(wm.GetDescription()))
 				.Replace("%PHOTO%", js(Uri.EscapeDataString(szPhoto))).Replace("%THUMB%", js(Uri.EscapeDataString(szThumb)));
 		}
 
@@ -1996,7 +1996,7 @@ namespace trk2googlemaps
 			try
 			{
 				if (sender == buttonPreviewKml)
-					WriteKml(f, false, textBoxKMLtitle.Text, textBoxKMLcomment.Text);
+					WriteKml(f, AllPoints(), false, textBoxKMLtitle.Text, textBoxKMLcomment.Text);
 				else
 					WriteHtml(f);
 			}
@@ -2100,15 +2100,16 @@ namespace trk2googlemaps
 			if (textBoxDstKmlFile.Text != "")
 				textBoxDstKmlFile.Text = Path.ChangeExtension(textBoxDstKmlFile.Text, bKmz ? ".kmz" : ".kml");
 			RunOutput(textBoxDstKmlFile, bKmz ? "KMZ (*.kmz)|*.kmz" : "KML (*.kml)|*.kml",
-				f => WriteKml(f, bKmz, textBoxKMLtitle.Text, textBoxKMLcomment.Text));
+				f => WriteKml(f, AllPoints(), bKmz, textBoxKMLtitle.Text, textBoxKMLcomment.Text));
 		}
 
 		/// <summary>
-		/// Writes the tracks, a line per segment in the KML colour, opacity and width (patterns 3 to
-		/// 5 colour by segment, file or day as PLEncoder does), and the waypoints and the photos
-		/// with a position as placemarks. A KMZ is a zip holding doc.kml and the photos.
+		/// Writes the points (from AllPoints), a line per segment in the KML colour, opacity and
+		/// width (patterns 3 to 5 colour by segment, file or day as PLEncoder does), and the
+		/// waypoints and the photos with a position as placemarks. A KMZ is a zip holding doc.kml
+		/// and the photos.
 		/// </summary>
-		void WriteKml(string szFile, bool bKmz, string szTitle, string szComment)
+		void WriteKml(string szFile, ArrayList points, bool bKmz, string szTitle, string szComment)
 		{
 			ArrayList photos = PlacedPhotos;
 			int nPattern = settings.LinePatternKml;
@@ -2128,7 +2129,6 @@ namespace trk2googlemaps
 				Color c = lineColorKml;
 				DateTime dtLastDay = DateTime.MinValue;
 				bool bNewFile = true;
-				ArrayList points = AllPoints();
 				StringBuilder sb = new StringBuilder();
 				for (int i = 0; i < points.Count; i++)
 				{
@@ -2169,10 +2169,10 @@ namespace trk2googlemaps
 					if (wm.szLatitude == "")
 						continue;
 					w.WriteStartElement("Placemark");
-					w.WriteElementString("name", (wm.szName != "") ? wm.szName : Path.GetFileName(wm.szPhoto));
+					w.WriteElementString("name", wm.GetName());
 					w.WriteStartElement("description");
 					w.WriteCData((wm.szPhoto == "" ? "" : "<img src=\"" + (bKmz ? Uri.EscapeDataString(Path.GetFileName(wm.szPhoto)) : new Uri(wm.szPhoto).AbsoluteUri)
-						+ "\" width=\"320\"><br>") + System.Web.HttpUtility.HtmlEncode((wm.szDescription + " " + wm.szComments + " " + wm.szLocation).Trim()));
+						+ "\" width=\"320\"><br>") + System.Web.HttpUtility.HtmlEncode(wm.GetDescription()));
 					w.WriteEndElement();
 					w.WriteStartElement("Point");
 					w.WriteElementString("altitudeMode", szAltitudeMode);
@@ -2636,9 +2636,9 @@ namespace trk2googlemaps
 			StringBuilder sb = new StringBuilder();
 			System.IO.Ports.SerialPort sp = new System.IO.Ports.SerialPort(settings.SerialPort, settings.SerialBaudRate);
 			Cursor = Cursors.WaitCursor;
+			Stream s = null;
 			try
 			{
-				Stream s;
 				try
 				{
 					sp.Open();
@@ -2676,6 +2676,8 @@ namespace trk2googlemaps
 			}
 			finally
 			{
+				if (s != null)
+					s.Dispose();
 				sp.Dispose();
 				Cursor = Cursors.Default;
 			}

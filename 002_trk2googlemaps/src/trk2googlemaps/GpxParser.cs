@@ -165,7 +165,7 @@ namespace trk2googlemaps
 				if (wm.szLatitude == "" || wm.szLongitude == "")
 					continue;
 				gpx.wptType wp = ToWpt(double.Parse(wm.szLatitude), double.Parse(wm.szLongitude),
-					(bAltitudeZero || wm.szAltitude == "") ? 0 : int.Parse(wm.szAltitude), wm.dt, wm.szName != "" ? wm.szName : Path.GetFileName(wm.szPhoto));
+					(bAltitudeZero || wm.szAltitude == "") ? 0 : int.Parse(wm.szAltitude), wm.dt, wm.GetName());
 				wp.desc = wm.szDescription;
 				w.Add(wp);
 			}

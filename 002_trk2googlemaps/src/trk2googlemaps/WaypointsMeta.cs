@@ -105,6 +105,22 @@ namespace trk2googlemaps
 			double da = double.Parse(szLongitude);
 			return trk2googlemaps.GisUtil.MakeLongitudeString(da);
 		}
+
+		/// <summary>
+		/// The name, or for a photo without one its file name.
+		/// </summary>
+		public string GetName()
+		{
+			return (szName != "") ? szName : System.IO.Path.GetFileName(szPhoto);
+		}
+
+		/// <summary>
+		/// The description, the comments and the address, as one line.
+		/// </summary>
+		public string GetDescription()
+		{
+			return (szDescription + " " + szComments + " " + szLocation).Trim();
+		}
 	}
 	
 	public class PhotoTags
