@@ -35,6 +35,8 @@ namespace trk2googlemaps.Tests
 		{
 			Dir = Path.Combine(Path.GetTempPath(), "t2gtest" + Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(Dir);
+			// The program saves its settings on closing; each test starts from the defaults.
+			Properties.Settings.Default.Reset();
 			Form = new Form1();
 			Set("bBatchMode", true);
 			Form.Show();
