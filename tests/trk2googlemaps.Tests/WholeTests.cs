@@ -97,8 +97,6 @@ namespace trk2googlemaps.Tests
 				Assert.True(File.Exists(marker));
 			}
 			File.Delete(marker);
-			Properties.Settings.Default.Language = 0;
-			Properties.Settings.Default.Save();
 		}
 
 		[Fact]
