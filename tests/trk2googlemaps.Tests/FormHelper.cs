@@ -31,12 +31,19 @@ namespace trk2googlemaps.Tests
 			File.Copy(Path.Combine(src, "help.html"), Path.Combine(Application.StartupPath, "help.html"), true);
 		}
 
-		public FormHelper()
+		public FormHelper(bool reset = true)
 		{
 			Dir = Path.Combine(Path.GetTempPath(), "t2gtest" + Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(Dir);
-			// The program saves its settings on closing; each test starts from the defaults.
-			Properties.Settings.Default.Reset();
+			// The program saves its settings on closing; each test starts as on a new machine, with none saved.
+			if (reset)
+			{
+				string data = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+				if (Directory.Exists(data))
+					foreach (string dir in Directory.GetDirectories(data, "trk2googlemaps.Tests*", SearchOption.AllDirectories))
+						Directory.Delete(dir, true);
+				Properties.Settings.Default.Reload();
+			}
 			Form = new Form1();
 			Set("bBatchMode", true);
 			Form.Show();

@@ -58,11 +58,17 @@ namespace trk2googlemaps.Tests
 				h.Get<RadioButton>("radioButtonExportGPX").Checked = true;
 				h.Form.Close();
 			}
-			Properties.Settings.Default.Reload();
-			using (FormHelper h = new FormHelper())
+			// Each start reads what the last closing wrote; a setting nobody changed keeps its default.
+			for (int i = 0; i < 2; i++)
 			{
-				Assert.Equal(title, h.Get<TextBox>("textBoxHTMLtitle").Text);
-				Assert.True(h.Get<RadioButton>("radioButtonExportGPX").Checked);
+				Properties.Settings.Default.Reload();
+				using (FormHelper h = new FormHelper(false))
+				{
+					Assert.Equal(title, h.Get<TextBox>("textBoxHTMLtitle").Text);
+					Assert.True(h.Get<RadioButton>("radioButtonExportGPX").Checked);
+					Assert.Equal("http://127.0.0.1:8000/version.txt", Properties.Settings.Default.VersionUrl);
+					h.Form.Close();
+				}
 			}
 		}
 	}

@@ -668,6 +668,9 @@ namespace trk2googlemaps
 			settings.Points = nPoint;
 			settings.MapWidth = nWidth;
 			settings.MapHeight = nHeight;
+			// Mono writes a value still at its default as empty; setting each one writes the value itself.
+			foreach (System.Configuration.SettingsPropertyValue value in settings.PropertyValues)
+				value.PropertyValue = value.PropertyValue;
 			settings.Save();
 		}
 
