@@ -28,7 +28,8 @@ namespace trk2googlemaps.Tests
 			if (Path.GetFullPath(Application.StartupPath) == Path.GetFullPath(src).TrimEnd('/'))
 				return;
 			GisUtil.CopyDirectory(Path.Combine(src, "Templates"), Path.Combine(Application.StartupPath, "Templates"));
-			File.Copy(Path.Combine(src, "help.html"), Path.Combine(Application.StartupPath, "help.html"), true);
+			foreach (string help in new string[] { "help.html", "help.en.html" })
+				File.Copy(Path.Combine(src, help), Path.Combine(Application.StartupPath, help), true);
 		}
 
 		public FormHelper(bool reset = true)

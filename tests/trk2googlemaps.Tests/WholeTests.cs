@@ -100,6 +100,30 @@ namespace trk2googlemaps.Tests
 		}
 
 		[Fact]
+		public void TheWindowAndTheHelpAreInTheLanguageOfTheStart()
+		{
+			System.Globalization.CultureInfo ui = System.Threading.Thread.CurrentThread.CurrentUICulture;
+			try
+			{
+				foreach (int lcid in new int[] { 1041, 1033 })
+				{
+					// Program.Main starts the window under the culture of Settings.Language.
+					System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(lcid);
+					using (FormHelper h = new FormHelper())
+					{
+						string help = (string)typeof(Form1).GetProperty("HelpFile", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+						Assert.Equal(lcid == 1041 ? "ファイル(&F)" : "&File", h.Get<ToolStripMenuItem>("FileRootToolStripMenuItem").Text);
+						Assert.Equal(lcid == 1041 ? "help.html" : "help.en.html", Path.GetFileName(help));
+					}
+				}
+			}
+			finally
+			{
+				System.Threading.Thread.CurrentThread.CurrentUICulture = ui;
+			}
+		}
+
+		[Fact]
 		public void ANewerVersionOnTheServerIsAnnouncedAndAnOlderOneIsNot()
 		{
 			string dir = Path.Combine(Path.GetTempPath(), "t2gver" + Guid.NewGuid().ToString("N"));
@@ -154,9 +178,9 @@ namespace trk2googlemaps.Tests
 						Assert.True(FormHelper.Pump(() => File.Exists(log) && File.ReadAllLines(log).Length == n + 1), m);
 					}
 					string[] opened = File.ReadAllLines(log);
-					Assert.Matches("^file:///.*/help.html$", opened[0]);
-					Assert.EndsWith("/help.html#ftp", opened[1]);
-					Assert.EndsWith("/help.html#html", opened[2]);
+					Assert.Matches("^file:///.*/help.en.html$", opened[0]);
+					Assert.EndsWith("/help.en.html#ftp", opened[1]);
+					Assert.EndsWith("/help.en.html#html", opened[2]);
 					Assert.Equal(Properties.Settings.Default.HomePageUrl, opened[3]);
 					Assert.StartsWith("https://developers.google.com/maps/", opened[4]);
 					Assert.StartsWith("https://developers.google.com/maps/", opened[5]);
