@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Threading;
@@ -49,6 +50,36 @@ namespace trk2googlemaps.Tests
 			Set("bBatchMode", true);
 			Form.Show();
 			Pump(() => false, 300);
+		}
+
+		System.Windows.Forms.Timer answering = new System.Windows.Forms.Timer { Interval = 50 };
+
+		/// <summary>
+		/// Hands the next window that the program shows over this one to answer, as a user answers it.
+		/// </summary>
+		public void Answer(Action<Form> answer)
+		{
+			answering = new System.Windows.Forms.Timer { Interval = 50 };
+			answering.Tick += delegate
+			{
+				Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != Form && f.Visible);
+				if (dialog == null)
+					return;
+				answering.Stop();
+				answer(dialog);
+			};
+			answering.Start();
+		}
+
+		/// <summary>
+		/// Types the file into a file dialog and presses Open.
+		/// </summary>
+		public static void ChooseFile(Form dialog, string file)
+		{
+			dialog.ActiveControl.Text = file;
+			Func<Control, Button> open = null;
+			open = c => c.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Open") ?? c.Controls.Cast<Control>().Select(open).FirstOrDefault(b => b != null);
+			open(dialog).PerformClick();
 		}
 
 		public T Get<T>(string name)
@@ -130,6 +161,7 @@ namespace trk2googlemaps.Tests
 
 		public void Dispose()
 		{
+			answering.Dispose();
 			Form.Dispose();
 			Application.DoEvents();
 			try

@@ -257,6 +257,15 @@ namespace trk2googlemaps.Tests
 				foreach (string f in new string[] { "p1.jpg", "p2.jpg" })
 					using (Image i = Image.FromFile(Path.Combine(dir, f)))
 						Assert.Equal(new Size(32, 24), i.Size);
+
+				// At the original size a photo with no orientation keeps its size.
+				h.Get<RadioButton>("radioButtonPhotoOriginalSize").Checked = true;
+				h.Get<RadioButton>("radioButtonPhotoRotateByOrientation").Checked = true;
+				status.Text = "";
+				h.Call("buttonRunPhotoWithGio_Click", null, EventArgs.Empty);
+				Assert.True(FormHelper.Pump(() => status.Text.StartsWith("2 photo(s) written")), status.Text);
+				using (Image i = Image.FromFile(Path.Combine(dir, "p1.jpg")))
+					Assert.Equal(new Size(64, 48), i.Size);
 			}
 		}
 	}

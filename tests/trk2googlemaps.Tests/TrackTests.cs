@@ -115,11 +115,26 @@ namespace trk2googlemaps.Tests
 				File.WriteAllBytes(Path.Combine(dir, "points.dat"), dat.ToArray());
 
 				string a = h.Write("a.nmea", FormHelper.Track(3, 9, 0));
-				h.Drop(a);
+				string wpt = h.Write("w.wpt", FormHelper.Nmea("GPWPL,3500.000,N,13500.000,E,HOME"));
+				h.Drop(a, wpt);
 				Hashtable tk = h.Get<Hashtable>("tkArrays");
-				Assert.True(FormHelper.Pump(() => tk.Count == 1 && ((dPosition)((ArrayList)tk[a])[0]).nPriority > 0));
+				Assert.True(FormHelper.Pump(() => tk.Count == 1 && ((dPosition)((ArrayList)tk[a])[0]).nPriority > 0 && h.Get<Hashtable>("wmArrays").Count == 1));
 				h.Call("SetAddressPath", dir);
-				Assert.Contains("PREF", ((dPosition)((ArrayList)tk[a])[0]).szLocation);
+				Assert.Equal("PREFCITYTOWN", ((dPosition)((ArrayList)tk[a])[0]).szLocation);
+
+				// A new level in the options reaches the registered points, their list and the waypoints.
+				h.Get<ListBox>("listBoxSrcTrackFiles").SelectedIndex = 0;
+				ListView list = h.Get<ListView>("listViewTrackInfo");
+				Assert.True(FormHelper.Pump(() => list.Items.Count == 3));
+				h.Answer(d =>
+				{
+					((FormOption)d).comboBoxLevel.SelectedIndex = 0;
+					d.DialogResult = DialogResult.OK;
+				});
+				h.Call("OptionToolStripMenuItem_Click", null, EventArgs.Empty);
+				Assert.Equal("PREF", ((dPosition)((ArrayList)tk[a])[0]).szLocation);
+				Assert.True(FormHelper.Pump(() => list.Items.Count == 3 && list.Items[0].SubItems[10].Text == "PREF"));
+				Assert.Equal("PREF", ((WaypointsMeta)((ArrayList)h.Get<Hashtable>("wmArrays")[wpt])[0]).szLocation);
 				h.Call("Form1_FormClosed", null, null);
 			}
 		}

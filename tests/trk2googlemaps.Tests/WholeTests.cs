@@ -73,23 +73,66 @@ namespace trk2googlemaps.Tests
 		}
 
 		[Fact]
+		public void AFileThatIsNoProjectIsReportedAndTheWindowStaysAsItWas()
+		{
+			using (FormHelper h = new FormHelper())
+			{
+				string[] files = Register(h);
+				string gpx = h.Write("g.t2g", "<?xml version=\"1.0\"?><gpx version=\"1.1\" creator=\"test\"></gpx>");
+				foreach (string f in new string[] { files[0], gpx })
+				{
+					h.Answer(d => FormHelper.ChooseFile(d, f));
+					h.Call("OpenToolStripMenuItem_Click", null, EventArgs.Empty);
+					Assert.StartsWith(f + ": ", h.Get<ToolStripStatusLabel>("toolStripStatusLabel1").Text);
+					Assert.Equal(new string[] { files[0], files[1] }, Items(h, "listBoxSrcTrackFiles"));
+				}
+			}
+		}
+
+		[Fact]
+		public void InBatchModeAProjectWithNoOutputFileSaysSoAndCloses()
+		{
+			foreach (string type in new string[] { "radioButtonExportHTML", "radioButtonExportPhoto" })
+			{
+				using (FormHelper h = new FormHelper())
+				{
+					string t2g = Path.Combine(h.Dir, "trip.t2g");
+					Register(h);
+					h.Get<RadioButton>(type).Checked = true;
+					h.Call("SaveProject", t2g);
+					h.Call("NewToolStripMenuItem_Click", null, EventArgs.Empty);
+					bool asked = false;
+					h.Answer(d => { asked = true; d.DialogResult = DialogResult.Cancel; });
+					TextWriter console = Console.Out;
+					StringWriter sw = new StringWriter();
+					Console.SetOut(sw);
+					try
+					{
+						h.Call("StartBatchMode", (object)new string[] { "trk2googlemaps.exe", t2g });
+						Assert.True(FormHelper.Pump(() => h.Form.IsDisposed || !h.Form.Visible));
+					}
+					finally
+					{
+						Console.SetOut(console);
+					}
+					Assert.False(asked, type);
+					Assert.Contains("The project names no output", sw.ToString());
+				}
+			}
+		}
+
+		[Fact]
 		public void AnotherLanguageInTheOptionsIsSavedAndClosesTheWindowForTheRestart()
 		{
 			string marker = Path.GetTempPath() + "t2g__rebo.ot";
 			File.Delete(marker);
 			using (FormHelper h = new FormHelper())
 			{
-				EventHandler pick = null;
-				pick = delegate
+				h.Answer(d =>
 				{
-					FormOption fo = Application.OpenForms.OfType<FormOption>().FirstOrDefault();
-					if (fo == null || !fo.Visible)
-						return;
-					Application.Idle -= pick;
-					fo.comboBoxLanguage.SelectedIndex = 2;
-					fo.DialogResult = DialogResult.OK;
-				};
-				Application.Idle += pick;
+					((FormOption)d).comboBoxLanguage.SelectedIndex = 2;
+					d.DialogResult = DialogResult.OK;
+				});
 				h.Call("OptionToolStripMenuItem_Click", null, EventArgs.Empty);
 				Assert.True(FormHelper.Pump(() => h.Form.IsDisposed || !h.Form.Visible));
 				Properties.Settings.Default.Reload();
@@ -212,12 +255,14 @@ namespace trk2googlemaps.Tests
 			using (FormHelper h = new FormHelper())
 			{
 				string tty = Path.Combine(h.Dir, "ttyGPS");
-				Process gps = Process.Start(new ProcessStartInfo(Path.Combine(Stubs, "gps-device"), h.Write("gps.nmea", FormHelper.Track(15, 9, 0)) + " " + tty)
+				Process gps = Process.Start(new ProcessStartInfo(Path.Combine(Stubs, "gps-device"), h.Write("gps.nmea", FormHelper.Track(40, 9, 0)) + " " + tty)
 					{ UseShellExecute = false });
 				string saved = null;
 				try
 				{
 					Assert.True(FormHelper.Pump(() => File.Exists(tty), 10000));
+					// The receiver has sent its 80 sentences (5.6 KB) before the user acquires them.
+					FormHelper.Pump(() => false, 2500);
 					string port = Properties.Settings.Default.SerialPort;
 					Properties.Settings.Default.SerialPort = tty;
 					h.Call("AquireFromUSBSerialToolStripMenuItem_Click", null, EventArgs.Empty);
@@ -226,7 +271,7 @@ namespace trk2googlemaps.Tests
 					Assert.Equal(1, lb.Items.Count);
 					saved = (string)lb.Items[0];
 					Assert.True(FormHelper.Pump(() => h.Get<Hashtable>("tkArrays")[saved] != null));
-					Assert.Equal(15, ((ArrayList)h.Get<Hashtable>("tkArrays")[saved]).Count);
+					Assert.Equal(40, ((ArrayList)h.Get<Hashtable>("tkArrays")[saved]).Count);
 				}
 				finally
 				{

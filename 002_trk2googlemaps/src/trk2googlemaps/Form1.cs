@@ -1266,12 +1266,20 @@ namespace trk2googlemaps
 				return;
 			}
 			settings.AddressDataPath = szPath;
+			SetRegisteredLocations();
+			toolStripStatusLabel1.Text = "Address data: " + szPath;
+		}
+
+		/// <summary>
+		/// Gives every registered point and waypoint its address at the current level.
+		/// </summary>
+		void SetRegisteredLocations()
+		{
 			foreach (ArrayList points in tkArrays.Values)
 				foreach (dPosition p in points)
 					p.szLocation = lonLatToAddress.Convert((float)p.dLongitude, (float)p.dLatitude);
 			foreach (ArrayList wpts in wmArrays.Values)
 				SetLocations(wpts);
-			toolStripStatusLabel1.Text = "Address data: " + szPath;
 		}
 
 		/// <summary>
@@ -1879,7 +1887,9 @@ namespace trk2googlemaps
 		/// </summary>
 		void RunOutput(TextBox tbFile, string szFilter, Action<string> write)
 		{
-			if (tbFile.Text == "")
+			if (tbFile.Text == "" && bBatchMode)
+				ShowMessage("The project names no output file.");
+			else if (tbFile.Text == "")
 				ChooseFile(tbFile, szFilter);
 			if (tbFile.Text == "")
 				return;
@@ -2326,7 +2336,9 @@ namespace trk2googlemaps
 
 		private void buttonRunPhotoWithGio_Click(object sender, EventArgs e)
 		{
-			if (textBoxPhotoFolder.Text == "")
+			if (textBoxPhotoFolder.Text == "" && bBatchMode)
+				ShowMessage("The project names no output folder.");
+			else if (textBoxPhotoFolder.Text == "")
 				buttonPhotoFolder_Click(sender, e);
 			if (textBoxPhotoFolder.Text == "" || backgroundWorkerPhoto.IsBusy)
 				return;
@@ -2438,8 +2450,16 @@ namespace trk2googlemaps
 		{
 			OpenFileDialog ofd = new OpenFileDialog();
 			ofd.Filter = "trk2googlemaps project (*.t2g)|*.t2g";
-			if (ofd.ShowDialog(this) == DialogResult.OK)
+			if (ofd.ShowDialog(this) != DialogResult.OK)
+				return;
+			try
+			{
 				OpenProject(ofd.FileName);
+			}
+			catch (Exception exc)
+			{
+				ShowMessage(ofd.FileName + ": " + exc.Message);
+			}
 		}
 
 		/// <summary>
@@ -2449,6 +2469,8 @@ namespace trk2googlemaps
 		{
 			System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
 			doc.Load(szFile);
+			if (doc.DocumentElement.Name != "trk2googlemaps")
+				throw new System.Xml.XmlException("This is no trk2googlemaps project.");
 			NewToolStripMenuItem_Click(null, EventArgs.Empty);
 			ArrayList files = new ArrayList();
 			foreach (System.Xml.XmlElement el in doc.DocumentElement.ChildNodes)
@@ -2533,8 +2555,13 @@ namespace trk2googlemaps
 			fo.numericUpDownBaudRate.Value = settings.SerialBaudRate;
 			if (fo.ShowDialog(this) != DialogResult.OK)
 				return;
-			if (lonLatToAddress != null)
+			if (lonLatToAddress != null && lonLatToAddress.cl != fo.comboBoxLevel.SelectedIndex)
+			{
 				lonLatToAddress.cl = fo.comboBoxLevel.SelectedIndex;
+				SetRegisteredLocations();
+				if (listViewTrackInfo.Items.Count > 0)
+					ShowTrackInfo();
+			}
 			settings.CheckVersion = fo.checkBoxCheckVersion.Checked;
 			settings.SerialPort = fo.textBoxSerialPort.Text;
 			settings.SerialBaudRate = (int)fo.numericUpDownBaudRate.Value;
@@ -2650,8 +2677,9 @@ namespace trk2googlemaps
 				catch (IOException)
 				{
 					// A pseudo-terminal (as the stand-in receiver is) has no modem lines for SerialPort
-					// to set, so it is read as a file.
-					s = new FileStream(settings.SerialPort, FileMode.Open, FileAccess.Read);
+					// to set, so it is read as a file, unbuffered: a buffered FileStream waits to fill its
+					// buffer, and the last lines would be lost.
+					s = new FileStream(settings.SerialPort, FileMode.Open, FileAccess.Read, FileShare.ReadWrite, 1);
 				}
 				toolStripStatusLabel1.Text = "Reading from " + settings.SerialPort;
 				statusStrip.Refresh();

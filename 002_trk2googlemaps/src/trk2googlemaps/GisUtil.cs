@@ -405,8 +405,8 @@ namespace trk2googlemaps
 				return;
 			}
 
-			// 回転情報調整付き
-			if ( (nAspectOrig != 1) && (bAspect != false) )
+			// 回転情報調整付き: a photo with no orientation (0) or an upright one (1) keeps its size.
+			if ( (nAspectOrig > 1) && (bAspect != false) )
 			{
 				// Width and height are swapped so a quarter-turn fits without shrinking.
 				imageOut = CreateThumbnail(image, image.Height, image.Width, nAspectOrig);
