@@ -2386,7 +2386,7 @@ namespace trk2googlemaps
 		#region プロジェクトとバッチモード
 		private void NewToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			foreach (ListBox lb in new ListBox[] { listBoxSrcTrackFiles, listBoxSrcWaypointFiles, listBoxSrcGPXFiles, listBoxSrcPhotoFiles })
+			foreach (ListBox lb in SourceListBoxes)
 				lb.Items.Clear();
 			tkArrays.Clear();
 			wmArrays.Clear();
@@ -2398,6 +2398,14 @@ namespace trk2googlemaps
 			strCurrentWptList = "";
 			prevdpos = null;
 			UpdateTrkData();
+		}
+
+		/// <summary>
+		/// The lists of registered files: tracks, waypoints, GPX files and photos.
+		/// </summary>
+		ListBox[] SourceListBoxes
+		{
+			get { return new ListBox[] { listBoxSrcTrackFiles, listBoxSrcWaypointFiles, listBoxSrcGPXFiles, listBoxSrcPhotoFiles }; }
 		}
 
 		/// <summary>
@@ -2427,7 +2435,7 @@ namespace trk2googlemaps
 			using (System.Xml.XmlWriter w = System.Xml.XmlWriter.Create(szFile, xws))
 			{
 				w.WriteStartElement("trk2googlemaps");
-				foreach (ListBox lb in new ListBox[] { listBoxSrcTrackFiles, listBoxSrcWaypointFiles, listBoxSrcGPXFiles, listBoxSrcPhotoFiles })
+				foreach (ListBox lb in SourceListBoxes)
 					foreach (string f in lb.Items)
 						if (File.Exists(f))
 							w.WriteElementString("file", f);
