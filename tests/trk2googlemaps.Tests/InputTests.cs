@@ -66,7 +66,7 @@ namespace trk2googlemaps.Tests
 				string p1 = System.IO.Path.Combine(h.Dir, "gps.jpg");
 				string p2 = System.IO.Path.Combine(h.Dir, "date.jpg");
 				TimeSpan off = TimeZoneInfo.Local.GetUtcOffset(DateTime.Now);
-				PhotoHelper.Photo(p1, (new DateTime(2020, 5, 3, 9, 0, 0) + off).ToString("yyyy:MM:dd HH:mm:ss"), 35.5, 135.25, true);
+				PhotoHelper.Photo(p1, (new DateTime(2020, 5, 3, 9, 0, 0) + off).ToString("yyyy:MM:dd HH:mm:ss"), 35.5, 135.25, true, "京都の写真");
 				PhotoHelper.Photo(p2, (new DateTime(2020, 5, 3, 10, 0, 45) + off).ToString("yyyy:MM:dd HH:mm:ss"), 0, 0, false);
 				h.Drop(trk, p1, p2);
 				ArrayList photos = h.Get<ArrayList>("photoArray");
@@ -76,6 +76,7 @@ namespace trk2googlemaps.Tests
 				WaypointsMeta gps = (WaypointsMeta)photos[0], date = (WaypointsMeta)photos[1];
 				Assert.Equal(35.5, double.Parse(gps.szLatitude), 6);
 				Assert.Equal("", date.szLatitude);
+				Assert.Equal("京都の写真", gps.szComments);
 
 				h.Get<TabControl>("tabControlInput").SelectedTab = h.Get<TabPage>("tabPagePht");
 				h.Get<ListBox>("listBoxSrcPhotoFiles").SelectedIndex = 0;

@@ -2,16 +2,18 @@ using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using System.Text;
 
 namespace trk2googlemaps.Tests
 {
 	/// <summary>
-	/// Makes JPEG files with an EXIF date and, when given, a GPS position.
+	/// Makes JPEG files with an EXIF date and, when given, a GPS position and a
+	/// UNICODE user comment.
 	/// </summary>
 	static class PhotoHelper
 	{
-		public static void Photo(string f, string szDate, double lat, double lon, bool bGps)
+		public static void Photo(string f, string szDate, double lat, double lon, bool bGps, string szComment = null)
 		{
 			Bitmap bmp = new Bitmap(64, 48);
 			using (Graphics g = Graphics.FromImage(bmp))
@@ -22,21 +24,26 @@ namespace trk2googlemaps.Tests
 			BinaryWriter w = new BinaryWriter(t);
 			w.Write(new byte[] { 0x49, 0x49, 0x2A, 0 });
 			w.Write(8);
+			// A comment tag moves the data after it by one 12-byte entry.
+			byte[] comment = szComment == null ? new byte[0] : Encoding.ASCII.GetBytes("UNICODE\0").Concat(Encoding.Unicode.GetBytes(szComment)).ToArray();
+			int x = szComment != null ? 12 : 0;
 			w.Write((short)(bGps ? 2 : 1));
 			Entry(w, 0x8769, 4, 1, 38);
 			if (bGps)
-				Entry(w, 0x8825, 4, 1, 56);
+				Entry(w, 0x8825, 4, 1, 56 + x);
 			else
 				w.Write(new byte[12]);
 			w.Write(0);
-			w.Write((short)1);
-			Entry(w, 0x9003, 2, 20, 110);
+			w.Write((short)(1 + x / 12));
+			Entry(w, 0x9003, 2, 20, 110 + x);
+			if (szComment != null)
+				Entry(w, 0x9286, 7, comment.Length, 178 + x);
 			w.Write(0);
 			w.Write((short)4);
 			Entry(w, 1, 2, 2, 'N');
-			Entry(w, 2, 5, 3, 130);
+			Entry(w, 2, 5, 3, 130 + x);
 			Entry(w, 3, 2, 2, 'E');
-			Entry(w, 4, 5, 3, 154);
+			Entry(w, 4, 5, 3, 154 + x);
 			w.Write(0);
 			w.Write(Encoding.ASCII.GetBytes(szDate + "\0"));
 			foreach (double d in new double[] { lat, lon })
@@ -45,6 +52,7 @@ namespace trk2googlemaps.Tests
 				w.Write((int)Math.Floor((d % 1) * 60)); w.Write(1);
 				w.Write((int)Math.Round(((d * 60) % 1) * 60 * 1000)); w.Write(1000);
 			}
+			w.Write(comment);
 			byte[] tiff = t.ToArray();
 			byte[] j = jpg.ToArray();
 			using (FileStream fs = File.Create(f))

@@ -243,10 +243,10 @@ namespace trk2googlemaps
 		/// <returns></returns>
 		public static Image LoadImageFastFromFile( string filename )
 		{
-			FileStream fs = File.OpenRead(filename);
-			// Image.FromStream needs the stream open for the image's lifetime, so the stream is
-			// deliberately not closed here. Validation is off to speed up loading.
-			return Image.FromStream(fs, false, false);
+			// Image.FromStream needs the stream open for the image's lifetime, so the file is read
+			// into memory and its handle closed at once. Validation is off to speed up loading.
+			MemoryStream ms = new MemoryStream(File.ReadAllBytes(filename));
+			return Image.FromStream(ms, false, false);
 		}
 
 		/// <summary>
@@ -367,7 +367,10 @@ namespace trk2googlemaps
 			}
 			// Size 6 writes only the thumbnail.
 			if (sizeNum == 6)
+			{
+				image.Dispose();
 				return;
+			}
 
 			Bitmap final;
 			// Original Resize
@@ -408,8 +411,8 @@ namespace trk2googlemaps
 			// 回転情報調整付き: a photo with no orientation (0) or an upright one (1) keeps its size.
 			if ( (nAspectOrig > 1) && (bAspect != false) )
 			{
-				// Width and height are swapped so a quarter-turn fits without shrinking.
-				imageOut = CreateThumbnail(image, image.Height, image.Width, nAspectOrig);
+				// A box as large as the longer side each way fits any turn without shrinking.
+				imageOut = CreateThumbnail(image, Math.Max(image.Width, image.Height), Math.Max(image.Width, image.Height), nAspectOrig);
 				final = (Bitmap)imageOut;
 			}
 			else
@@ -484,10 +487,12 @@ namespace trk2googlemaps
 			dWRatio = image.Width * dRatio;
 			dHRatio = image.Height * dRatio;
 
-			Bitmap imageout = new Bitmap((int)dWRatio, (int)dHRatio); 
+			// A side that scales below one pixel is kept at one.
+			Bitmap imageout = new Bitmap(Math.Max(1, (int)dWRatio), Math.Max(1, (int)dHRatio)); 
 			Graphics gout = Graphics.FromImage(imageout); 
 			// A white background shows through transparent source pixels.
-			gout.FillRectangle(new SolidBrush(Color.White), 0, 0, dWRatio, dHRatio); 
+			using (SolidBrush brush = new SolidBrush(Color.White))
+				gout.FillRectangle(brush, 0, 0, dWRatio, dHRatio); 
 			gout.DrawImage(image, 0, 0, dWRatio, dHRatio); 
 			gout.Dispose();
 
@@ -552,7 +557,8 @@ namespace trk2googlemaps
 			if (idx >= 0)
 			{
 				pi = image.PropertyItems[idx];
-				string szRef = Encoding.ASCII.GetString(pi.Value, 0, pi.Len);
+				// The stored letter ends with a NUL, which is dropped before comparing.
+				string szRef = Encoding.ASCII.GetString(pi.Value, 0, pi.Len).TrimEnd('\0');
 				// Only exactly one of these letters makes the value negative.
 				if ((szRef == "S") || (szRef == "s") || (szRef == "W") || (szRef == "w"))
 					nVal = -1;

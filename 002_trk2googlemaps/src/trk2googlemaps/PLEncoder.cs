@@ -421,7 +421,6 @@ namespace trk2googlemaps
 					for (j = maxZoomLevel - 1; j >= 0 ; j--) {
 						pointsCoverArea[j] = p;
 					}
-					bDot = false;
 					if (p.pt == dPosition.PointType.Start
 						|| p.pt == dPosition.PointType.FileStart
 						|| bDot) {
@@ -432,6 +431,7 @@ namespace trk2googlemaps
 						nSegmentEnd = i;
 						SetMaxZoomLevelInMiddlePoint(points, nCurrentStartLast, nSegmentEnd);
 					}
+					bDot = false;
 				}
 				else {
 					nCurrentEnd = i;

@@ -58,13 +58,15 @@ namespace trk2googlemaps
 			wr = image.Width  * ratio;
 			hr = image.Height * ratio;
 
-			// Truncation can give a zero size for very thin images, which Bitmap rejects.
-			Bitmap thumb = new Bitmap((int)wr, (int)hr); 
-			Graphics g = Graphics.FromImage(thumb); 
-			// The white fill shows behind transparent pixels.
-			g.FillRectangle(new SolidBrush(Color.White), 0, 0, wr, hr);
-			g.DrawImage(image, 0, 0, wr, hr ); 
-			g.Dispose(); 
+			// A very thin image keeps at least one pixel each way, since Bitmap rejects a zero size.
+			Bitmap thumb = new Bitmap(Math.Max(1, (int)wr), Math.Max(1, (int)hr)); 
+			using (Graphics g = Graphics.FromImage(thumb))
+			using (SolidBrush brush = new SolidBrush(Color.White))
+			{
+				// The white fill shows behind transparent pixels.
+				g.FillRectangle(brush, 0, 0, wr, hr);
+				g.DrawImage(image, 0, 0, wr, hr ); 
+			}
 			return thumb;
 		}
 
@@ -166,10 +168,10 @@ namespace trk2googlemaps
 			{
 				PropertyItem pi = (PropertyItem) bitmapP.PropertyItems[CommentItem];
 				string	stEncoding = "";
-				// The first 8 bytes name the character code; anything but UNICODE or JIS is read
-				// with the system default encoding.
+				// The first 8 bytes name the character code, padded with NULs; anything but
+				// UNICODE or JIS is read with the system default encoding.
 				if (pi.Len > 8) {
-					stEncoding = Encoding.ASCII.GetString(pi.Value, 0, 8);
+					stEncoding = Encoding.ASCII.GetString(pi.Value, 0, 8).TrimEnd('\0');
 					if (stEncoding == "UNICODE")	{
 						wmeta.szComments = Encoding.Unicode.GetString(pi.Value, 8, pi.Len-8).Replace("\0","").TrimEnd(null);
 					}
@@ -195,13 +197,12 @@ namespace trk2googlemaps
 			if (dLatitude > -90.0 && dLongitude > -180.0) {
 				wmeta.szLongitude	= dLongitude.ToString();
 				wmeta.szLatitude	= dLatitude.ToString();
-				// Index 0 is excluded here, so a tag first in the list is treated as absent.
 				int RationalItem = Array.IndexOf(idList, 6);
-				if (RationalItem > 0) {
+				if (RationalItem >= 0) {
 					PropertyItem gpsItem = (PropertyItem) bitmapP.PropertyItems[RationalItem];
 					Double dAltitude		= GetUnsignedRational(gpsItem);
 					RationalItem = Array.IndexOf(idList, 5);
-					if (RationalItem > 0) {
+					if (RationalItem >= 0) {
 						gpsItem = (PropertyItem) bitmapP.PropertyItems[RationalItem];
 						// A reference byte of 1 means below sea level.
 						if (gpsItem.Value[0] == 1) {
