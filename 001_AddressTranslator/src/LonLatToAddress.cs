@@ -325,7 +325,8 @@ namespace AddressTranslator
             d2 = d2 - 0.0033597588100890844d * System.Math.Sin(2 * d2);
 
             double tmp = System.Math.Cos(d1) * System.Math.Cos(d2) * System.Math.Cos(d3 - d4) + System.Math.Sin(d1) * System.Math.Sin(d2);
-            double tmp1 = System.Math.Sqrt(1.0d - System.Math.Pow(tmp, 2.0d));
+            // Rounding can put tmp a little above 1 for the same point; the root then stays 0.
+            double tmp1 = System.Math.Sqrt(System.Math.Max(0.0d, 1.0d - System.Math.Pow(tmp, 2.0d)));
 
             // If tmp is exactly 0, this returns 0 instead of dividing by it.
             if (tmp == 0)

@@ -103,6 +103,8 @@ namespace trk2googlemaps.Tests
 					File.WriteAllBytes(Path.Combine(dir, level + ".idx"), BitConverter.GetBytes(0));
 					File.WriteAllText(Path.Combine(dir, level + ".txt"), level.ToUpper() + "\r", Encoding.ASCII);
 				}
+				File.WriteAllBytes(Path.Combine(dir, "town.idx"), new byte[] { 0, 0, 0, 0, 5, 0, 0, 0 });
+				File.AppendAllText(Path.Combine(dir, "town.txt"), "HILL\r");
 				MemoryStream idx = new MemoryStream();
 				BinaryWriter w = new BinaryWriter(idx);
 				w.Write(134f); w.Write(34f); w.Write(1f); w.Write(2); w.Write(2); w.Write(new byte[12]);
@@ -110,17 +112,20 @@ namespace trk2googlemaps.Tests
 				File.WriteAllBytes(Path.Combine(dir, "points.idx"), idx.ToArray());
 				MemoryStream dat = new MemoryStream();
 				w = new BinaryWriter(dat);
-				w.Write(134f); w.Write(34f); w.Write(1); w.Write(1);
+				w.Write(134f); w.Write(34f); w.Write(1); w.Write(2);
 				w.Write(135f); w.Write(35f); w.Write((byte)0); w.Write((byte)0); w.Write((short)0); w.Write(0);
+				// At this latitude the cosine of a zero distance comes out a little above one.
+				w.Write(135f); w.Write(35.46875f); w.Write((byte)0); w.Write((byte)0); w.Write((short)0); w.Write(1);
 				File.WriteAllBytes(Path.Combine(dir, "points.dat"), dat.ToArray());
 
 				string a = h.Write("a.nmea", FormHelper.Track(3, 9, 0));
-				string wpt = h.Write("w.wpt", FormHelper.Nmea("GPWPL,3500.000,N,13500.000,E,HOME"));
+				string wpt = h.Write("w.wpt", FormHelper.Nmea("GPWPL,3500.000,N,13500.000,E,HOME") + FormHelper.Nmea("GPWPL,3528.125,N,13500.000,E,HILL"));
 				h.Drop(a, wpt);
 				Hashtable tk = h.Get<Hashtable>("tkArrays");
 				Assert.True(FormHelper.Pump(() => tk.Count == 1 && ((dPosition)((ArrayList)tk[a])[0]).nPriority > 0 && h.Get<Hashtable>("wmArrays").Count == 1));
 				h.Call("SetAddressPath", dir);
 				Assert.Equal("PREFCITYTOWN", ((dPosition)((ArrayList)tk[a])[0]).szLocation);
+				Assert.Equal("PREFCITYHILL", ((WaypointsMeta)((ArrayList)h.Get<Hashtable>("wmArrays")[wpt])[1]).szLocation);
 
 				// A new level in the options reaches the registered points, their list and the waypoints.
 				h.Get<ListBox>("listBoxSrcTrackFiles").SelectedIndex = 0;
