@@ -30,13 +30,13 @@ namespace EtExif
 		/// </summary>
 		public static void ModifyExifSizeTag(this Bitmap bmp)
 		{
-			Set(bmp, (PropertyIDTags)0xA002, TypeLong, BitConverter.GetBytes((uint)bmp.Width));
-			Set(bmp, (PropertyIDTags)0xA003, TypeLong, BitConverter.GetBytes((uint)bmp.Height));
+			Set(bmp, PropertyIDTags.PropertyTagExifPixXDim, TypeLong, BitConverter.GetBytes((uint)bmp.Width));
+			Set(bmp, PropertyIDTags.PropertyTagExifPixYDim, TypeLong, BitConverter.GetBytes((uint)bmp.Height));
 		}
 
 		public static void AddExifSoftwareTag(this Bitmap bmp, string szSoftware)
 		{
-			Set(bmp, (PropertyIDTags)0x0131, TypeAscii, Ascii(szSoftware));
+			Set(bmp, PropertyIDTags.PropertyTagSoftwareUsed, TypeAscii, Ascii(szSoftware));
 		}
 
 		public static void AddComment(this Bitmap bmp, string szComment)
@@ -46,17 +46,17 @@ namespace EtExif
 			byte[] v = new byte[head.Length + body.Length];
 			head.CopyTo(v, 0);
 			body.CopyTo(v, head.Length);
-			Set(bmp, (PropertyIDTags)0x9286, TypeUndefined, v);
+			Set(bmp, PropertyIDTags.PropertyTagExifUserComment, TypeUndefined, v);
 		}
 
 		public static void AddAuthor(this Bitmap bmp, string szArtist)
 		{
-			Set(bmp, (PropertyIDTags)0x013B, TypeAscii, Ascii(szArtist));
+			Set(bmp, PropertyIDTags.PropertyTagArtist, TypeAscii, Ascii(szArtist));
 		}
 
 		public static void AddCopyright(this Bitmap bmp, string szCopyright)
 		{
-			Set(bmp, (PropertyIDTags)0x8298, TypeAscii, Ascii(szCopyright));
+			Set(bmp, PropertyIDTags.PropertyTagCopyright, TypeAscii, Ascii(szCopyright));
 		}
 
 		/// <summary>

@@ -26,7 +26,7 @@ namespace trk2googlemaps
 				nOrientation = 0;
 				Bitmap bitmap = (Bitmap)image;
 				int[] idList = bitmap.PropertyIdList;
-				int rotateItem = Array.IndexOf(idList, 0x112); // Exif Orientation Tag
+				int rotateItem = Array.IndexOf(idList, (int)PropertyIDTags.PropertyTagOrientation);
 				if ( rotateItem >= 0 ) 
 				{
 					PropertyItem pi = bitmap.PropertyItems[rotateItem];
@@ -100,9 +100,9 @@ namespace trk2googlemaps
 			// File time is the fallback when the image has neither the original nor the modified
 			// date tag.
 			wmeta.pt.szDate	= fi.LastWriteTime.ToString("yyyy:MM:dd HH:mm:ss");
-			int	datetimeItem	= Array.IndexOf(idList, 0x9003);
-			if (datetimeItem >= 0) {
-				PropertyItem pi = (PropertyItem) bitmapP.PropertyItems[datetimeItem];
+			int	tagItem	= Array.IndexOf(idList, (int)PropertyIDTags.PropertyTagExifDTOrig);
+			if (tagItem >= 0) {
+				PropertyItem pi = bitmapP.PropertyItems[tagItem];
 				// The date text is 19 characters, as in "2010:05:03 14:22:10"; shorter values keep
 				// the fallback.
 				if (pi.Len >= 19) {
@@ -110,9 +110,9 @@ namespace trk2googlemaps
 				}
 			}
 			else {
-				datetimeItem = Array.IndexOf(idList, 0x0132);
-				if (datetimeItem >= 0) {
-                	PropertyItem pi = (PropertyItem) bitmapP.PropertyItems[datetimeItem];
+				tagItem = Array.IndexOf(idList, (int)PropertyIDTags.PropertyTagDateTime);
+				if (tagItem >= 0) {
+                	PropertyItem pi = bitmapP.PropertyItems[tagItem];
                 	if (pi.Len >= 19) {
 						wmeta.pt.szDate = Encoding.ASCII.GetString(pi.Value, 0, 19).Replace("\0","").TrimEnd(null);
 					}
@@ -120,53 +120,51 @@ namespace trk2googlemaps
 			}
 
 			wmeta.pt.szMaker = "";
-			datetimeItem = Array.IndexOf(idList, 0x010f);
-			if (datetimeItem >= 0) {
-				PropertyItem	pi = (PropertyItem) bitmapP.PropertyItems[datetimeItem];
+			tagItem = Array.IndexOf(idList, (int)PropertyIDTags.PropertyTagEquipMake);
+			if (tagItem >= 0) {
+				PropertyItem	pi = bitmapP.PropertyItems[tagItem];
 				wmeta.pt.szMaker = Encoding.ASCII.GetString( pi.Value, 0, pi.Len).Replace("\0","").TrimEnd(null);
 			}
 			wmeta.pt.szModel = "";
-			datetimeItem = Array.IndexOf(idList, 0x0110);
-			if (datetimeItem >= 0) {
-				PropertyItem pi = (PropertyItem) bitmapP.PropertyItems[datetimeItem];
+			tagItem = Array.IndexOf(idList, (int)PropertyIDTags.PropertyTagEquipModel);
+			if (tagItem >= 0) {
+				PropertyItem pi = bitmapP.PropertyItems[tagItem];
 				wmeta.pt.szModel = Encoding.ASCII.GetString( pi.Value, 0, pi.Len).Replace("\0","").TrimEnd(null);
 			}
 
 			wmeta.pt.szFNumber = "---";
-			int FNumber	= Array.IndexOf(idList, 0x829d);
+			int FNumber	= Array.IndexOf(idList, (int)PropertyIDTags.PropertyTagExifFNumber);
 			if (FNumber >= 0) {
-				PropertyItem pi = (PropertyItem) bitmapP.PropertyItems[FNumber];
+				PropertyItem pi = bitmapP.PropertyItems[FNumber];
 				wmeta.pt.szFNumber	= "f/" + GetUnsignedRational(pi).ToString();
 			}
 
 			wmeta.pt.szExposureTime = "";
-			int ExposureTime	= Array.IndexOf(idList, 0x829a);
+			int ExposureTime	= Array.IndexOf(idList, (int)PropertyIDTags.PropertyTagExifExposureTime);
 			if (ExposureTime >= 0) {
-				PropertyItem pi = (PropertyItem) bitmapP.PropertyItems[ExposureTime];
-				UInt32 val1 = 0;
-				UInt32 val2 = 0;
-				val1 = System.BitConverter.ToUInt32(pi.Value, 0);
-				val2 = System.BitConverter.ToUInt32(pi.Value, 4);
+				PropertyItem pi = bitmapP.PropertyItems[ExposureTime];
+				UInt32 val1 = System.BitConverter.ToUInt32(pi.Value, 0);
+				UInt32 val2 = System.BitConverter.ToUInt32(pi.Value, 4);
 				// Shown as 1/(denominator/numerator); a numerator of 0 gives an infinite value
 				// rather than an exception.
 				wmeta.pt.szExposureTime = String.Format("1/{0:F2}", (double)val2/val1);
 			}
 
 			wmeta.szName = "";
-			int	DescriptionItem = Array.IndexOf(idList, 0x010e);
+			int	DescriptionItem = Array.IndexOf(idList, (int)PropertyIDTags.PropertyTagImageDescription);
 			if ( DescriptionItem >= 0 ) 
 			{
-				PropertyItem pi = (PropertyItem) bitmapP.PropertyItems[DescriptionItem];
+				PropertyItem pi = bitmapP.PropertyItems[DescriptionItem];
 				if (pi.Value != null) {
 					wmeta.szName = System.Text.Encoding.Default.GetString(pi.Value,0,pi.Len).Replace("\0","").TrimEnd(null);
 				}
 			}
 
 			wmeta.szComments = "";
-			int	CommentItem = Array.IndexOf(idList, 0x9286);
+			int	CommentItem = Array.IndexOf(idList, (int)PropertyIDTags.PropertyTagExifUserComment);
 			if ( CommentItem >= 0 ) 
 			{
-				PropertyItem pi = (PropertyItem) bitmapP.PropertyItems[CommentItem];
+				PropertyItem pi = bitmapP.PropertyItems[CommentItem];
 				string	stEncoding = "";
 				// The first 8 bytes name the character code, padded with NULs; anything but
 				// UNICODE or JIS is read with the system default encoding.
@@ -197,13 +195,13 @@ namespace trk2googlemaps
 			if (dLatitude > -90.0 && dLongitude > -180.0) {
 				wmeta.szLongitude	= dLongitude.ToString();
 				wmeta.szLatitude	= dLatitude.ToString();
-				int RationalItem = Array.IndexOf(idList, 6);
+				int RationalItem = Array.IndexOf(idList, (int)PropertyIDTags.PropertyTagGpsAltitude);
 				if (RationalItem >= 0) {
-					PropertyItem gpsItem = (PropertyItem) bitmapP.PropertyItems[RationalItem];
+					PropertyItem gpsItem = bitmapP.PropertyItems[RationalItem];
 					Double dAltitude		= GetUnsignedRational(gpsItem);
-					RationalItem = Array.IndexOf(idList, 5);
+					RationalItem = Array.IndexOf(idList, (int)PropertyIDTags.PropertyTagGpsAltitudeRef);
 					if (RationalItem >= 0) {
-						gpsItem = (PropertyItem) bitmapP.PropertyItems[RationalItem];
+						gpsItem = bitmapP.PropertyItems[RationalItem];
 						// A reference byte of 1 means below sea level.
 						if (gpsItem.Value[0] == 1) {
 							dAltitude = -dAltitude;
@@ -217,18 +215,18 @@ namespace trk2googlemaps
 				}
 			}
 
-			int	orientItem	= Array.IndexOf(idList, 0x112);
+			int	orientItem	= Array.IndexOf(idList, (int)PropertyIDTags.PropertyTagOrientation);
 			if (orientItem >= 0) {
-				PropertyItem pi = (PropertyItem) bitmapP.PropertyItems[orientItem];
+				PropertyItem pi = bitmapP.PropertyItems[orientItem];
 				wmeta.pt.nOrientation	= pi.Value[0];
 			}
 
 			Image	image;
 			PropertyItem pituThb;
 			// An embedded thumbnail is used when it decodes, which avoids scaling the full image.
-			int idxThb	= Array.IndexOf(idList, 0x501b);
+			int idxThb	= Array.IndexOf(idList, (int)PropertyIDTags.PropertyTagThumbnailData);
 			if (idxThb >= 0) {
-				pituThb = (PropertyItem) bitmapP.PropertyItems[idxThb];
+				pituThb = bitmapP.PropertyItems[idxThb];
 				try {
 					image = Image.FromStream(new MemoryStream(pituThb.Value));
 					bitmapP.Dispose();
@@ -250,10 +248,8 @@ namespace trk2googlemaps
 
 		private static Double GetUnsignedRational(PropertyItem pi)
 		{
-			UInt32	a = 0;
-			UInt32	b = 0;
-			a = System.BitConverter.ToUInt32(pi.Value, 0);
-			b = System.BitConverter.ToUInt32(pi.Value, 4);
+			UInt32	a = System.BitConverter.ToUInt32(pi.Value, 0);
+			UInt32	b = System.BitConverter.ToUInt32(pi.Value, 4);
 			// A zero denominator gives infinity or NaN, not an exception.
 			return (Double)a/(Double)b;
 		}
@@ -263,9 +259,9 @@ namespace trk2googlemaps
 			dLatitude	= GetCoordinate(image, PropertyIDTags.PropertyTagGpsLatitude, PropertyIDTags.PropertyTagGpsLatitudeRef);
 			dLongitude	= GetCoordinate(image, PropertyIDTags.PropertyTagGpsLongitude, PropertyIDTags.PropertyTagGpsLongitudeRef);
 			int[] idList	= image.PropertyIdList;
-			int	datumItem	= Array.IndexOf(idList, 0x12); // Datum
+			int	datumItem	= Array.IndexOf(idList, (int)PropertyIDTags.PropertyTagGpsMapDatum);
 			if ( datumItem >= 0 ) {
-				PropertyItem pi = (PropertyItem) image.PropertyItems[datumItem];
+				PropertyItem pi = image.PropertyItems[datumItem];
 				string stDatum	= Encoding.Default.GetString(pi.Value,0,pi.Len).Replace("\0","").TrimEnd(null);
 				if (stDatum.ToLower() == "tokyo") {
 					TOKYO2WGS84(ref dLongitude, ref dLatitude);
@@ -279,10 +275,10 @@ namespace trk2googlemaps
 		{ 
 			Double dResult = -182.0;
 			int[] idList=image.PropertyIdList;
-			int LatRationalItem = Array.IndexOf(idList, (int)tag);
-			if ( LatRationalItem >= 0 ) 
+			int RationalItem = Array.IndexOf(idList, (int)tag);
+			if ( RationalItem >= 0 ) 
 			{
-				PropertyItem pi = (PropertyItem) image.PropertyItems[LatRationalItem];
+				PropertyItem pi = image.PropertyItems[RationalItem];
 
 				// Degrees are stored in bytes 0-7 of value, minutes are stored in 8-15, and seconds in 16-23
 				UInt32	degreeNumerator   = System.BitConverter.ToUInt32(pi.Value,0);
@@ -306,10 +302,10 @@ namespace trk2googlemaps
 			int nFactor	= 1;
 
 			int[] idList=image.PropertyIdList;
-			int LatRefItem	= Array.IndexOf(idList, (int)reftag);
-			if ( LatRefItem >= 0 ) 
+			int RefItem	= Array.IndexOf(idList, (int)reftag);
+			if ( RefItem >= 0 ) 
 			{
-				PropertyItem pi = (PropertyItem) image.PropertyItems[LatRefItem];
+				PropertyItem pi = image.PropertyItems[RefItem];
 				string	stRef		= System.Text.Encoding.ASCII.GetString(pi.Value,0,pi.Len);
 				if (stRef != null && stRef != "") {
 					// Only the first character counts; S or W, in either case, makes the value
