@@ -330,10 +330,9 @@ namespace trk2googlemaps
 			//apply all bits,Low 4bit
 			int nTypeNum = (nPhotoType & 0x00f0) >> 4;
 			int sizeNum = (nPhotoType & 0x000f);
-			int nVarTypeNum = nPhotoType & 0x000f;
 
 			// original filename
-			string szFilename = (nVarTypeNum == 0)? GisUtil.GetServerFilenameWOext(szPhoto):Path.GetFileNameWithoutExtension(szPhoto);
+			string szFilename = (sizeNum == 0)? GisUtil.GetServerFilenameWOext(szPhoto):Path.GetFileNameWithoutExtension(szPhoto);
 
 			// aspect位相回転
 			bool bAspect = ((nPhotoType & 0xf000) != 0) ? false : true;
@@ -511,11 +510,8 @@ namespace trk2googlemaps
 
 		private static double GetUnsignedRational(PropertyItem pi)
 		{
-			uint numerator = 0;
-			uint denominator = 0;
-
-			numerator   = BitConverter.ToUInt32(pi.Value, 0);
-			denominator = BitConverter.ToUInt32(pi.Value, 4);
+			uint numerator   = BitConverter.ToUInt32(pi.Value, 0);
+			uint denominator = BitConverter.ToUInt32(pi.Value, 4);
 			// A zero denominator yields Infinity or NaN rather than throwing.
 			return (double)numerator / denominator;
 		}

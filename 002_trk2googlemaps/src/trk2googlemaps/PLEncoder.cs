@@ -91,12 +91,12 @@ namespace trk2googlemaps
 								if (p.pt == dPosition.PointType.End
 									&& linePattern == 4)
 								{
-									color = (Color)loopColors.GetCurrentColor();
+									color = loopColors.GetCurrentColor();
 								}
 								else if (p.pt == dPosition.PointType.FileEnd
 									&& linePattern == 4)
 								{
-									color = (Color)loopColors.GetCurrentColor();
+									color = loopColors.GetCurrentColor();
 									loopColors.GetNextColor();
 								}
 								else if (linePattern == 5)
@@ -106,17 +106,17 @@ namespace trk2googlemaps
 									if (dtLast == new DateTime(1,1,1)
 										|| dtLast.Date == dtCurrentDate.Date)
 									{
-										color = (Color)loopColors.GetCurrentColor();
+										color = loopColors.GetCurrentColor();
 									}
 									else
 									{
-										color = (Color)loopColors.GetNextColor();
+										color = loopColors.GetNextColor();
 									}
 									dtLast = dtCurrentDate;
 								}
 								else
 								{
-									color = (Color)loopColors.GetNextColor();
+									color = loopColors.GetNextColor();
 								}
 								polylineStrings["colorString"] = (string)polylineStrings["colorString"]
 									+ "\"#" + (color.R << 16 | color.G << 8 | color.B).ToString("X6") + "\",";
@@ -164,7 +164,7 @@ namespace trk2googlemaps
 							}
 							else
 							{
-								Color color2 = (Color) loopColors.GetCurrentColor();
+								Color color2 = loopColors.GetCurrentColor();
 								polylineStrings["colorString"] = (string)polylineStrings["colorString"]
 									+ "\"#" + (color2.R << 16 | color2.G << 8 | color2.B).ToString("X6") + "\",";
 							}
@@ -238,12 +238,12 @@ namespace trk2googlemaps
 							if (p.pt == dPosition.PointType.End
 								&& linePattern == 4)
 							{
-								color2 = (Color)loopColors.GetCurrentColor();
+								color2 = loopColors.GetCurrentColor();
 							}
 							else if (p.pt == dPosition.PointType.FileEnd
 								&& linePattern == 4)
 							{
-								color2 = (Color)loopColors.GetCurrentColor();
+								color2 = loopColors.GetCurrentColor();
 								loopColors.GetNextColor();
 							}
 							else if (linePattern == 5)
@@ -251,17 +251,17 @@ namespace trk2googlemaps
 								if (dtLast == new DateTime(1,1,1)
 									|| dtLast.Date == dtCurrentDate.Date)
 								{
-									color2 = (Color)loopColors.GetCurrentColor();
+									color2 = loopColors.GetCurrentColor();
 								}
 								else
 								{
-									color2 = (Color)loopColors.GetNextColor();
+									color2 = loopColors.GetNextColor();
 								}
 								dtLast = dtCurrentDate;
 							}
 							else
 							{
-								color2 = (Color)loopColors.GetNextColor();
+								color2 = loopColors.GetNextColor();
 							}
 							polylineStrings["colorString"] = (string)polylineStrings["colorString"]
 								+ "\"#" + (color2.R << 16 | color2.G << 8 | color2.B).ToString("X6") + "\",";
@@ -296,19 +296,19 @@ namespace trk2googlemaps
 				else {
 					Color color2;
 					if (linePattern == 4) {
-						color2 = (Color)loopColors.GetCurrentColor();
+						color2 = loopColors.GetCurrentColor();
 					}
 					else if (linePattern == 5) {
 						if (dtLast == new DateTime(1,1,1) || dtLast.Date == dtCurrentDate.Date) {
-							color2 = (Color)loopColors.GetCurrentColor();
+							color2 = loopColors.GetCurrentColor();
 						}
 						else {
-							color2 = (Color)loopColors.GetNextColor();
+							color2 = loopColors.GetNextColor();
 						}
 						dtLast = dtCurrentDate;
 					}
 					else {
-						color2 = (Color)loopColors.GetNextColor();
+						color2 = loopColors.GetNextColor();
 					}
 					polylineStrings["colorString"] = (string)polylineStrings["colorString"]
 						+ "\"#" + (color2.R << 16 | color2.G << 8 | color2.B).ToString("X6") + "\",";

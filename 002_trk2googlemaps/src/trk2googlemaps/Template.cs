@@ -27,8 +27,8 @@ namespace trk2googlemaps
 		public bool		bDisableGpx;
 		public bool		bCaseOfDisableGpx;
 		/// <summary>
-		/// Defaults to true; nothing in the code shown clears it, so only the CaseOf-true branch of
-		/// IsDisable applies unless it is cleared elsewhere.
+		/// Defaults to true; nothing clears it, so only the CaseOf-true branch of IsDisable
+		/// applies.
 		/// </summary>
 		public bool		bUserSelection;	// ユーザー選択可能かどうか
 		public bool		bDisableAtNoTrackfile;

@@ -75,9 +75,7 @@ namespace trk2googlemaps
 		/// <returns></returns>
 		public string ToLatitudeString()
 		{
-			string stMsg;
-			stMsg = GisUtil.MakeLatitudeString(this.dLatitude);
-			return stMsg;
+			return GisUtil.MakeLatitudeString(this.dLatitude);
 		}
 
 		/// <summary>
@@ -86,9 +84,7 @@ namespace trk2googlemaps
 		/// <returns></returns>
 		public string ToLongitudeString()
 		{
-			string stMsg;
-			stMsg = GisUtil.MakeLongitudeString(this.dLongitude);
-			return stMsg;
+			return GisUtil.MakeLongitudeString(this.dLongitude);
 		}
 	}
 }
