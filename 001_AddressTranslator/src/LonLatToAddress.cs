@@ -30,9 +30,9 @@ namespace AddressTranslator
             // パラメータの読み込み
             //---------------------------------
             Properties.Settings.Default.Reload();
-            // cl comes from the saved settings. Convert(float, float) throws for any value other
-            // than 0, 1 or 2.
-            cl = Properties.Settings.Default.Level;
+            // nConvertLevel comes from the saved settings. Convert(float, float) throws for any
+            // value other than 0, 1 or 2.
+            nConvertLevel = Properties.Settings.Default.Level;
 
             //---------------------------------
             // データの読み込み
@@ -93,7 +93,7 @@ namespace AddressTranslator
             string strCity;
             string strTown;
             Convert(fLongitude, fLatitude, out strPref, out strCity, out strTown);
-            switch (this.cl)
+            switch (this.nConvertLevel)
             {
                 // Level 0 returns the prefecture only, level 1 adds the city, and level 2 adds the
                 // town as well.
@@ -107,7 +107,7 @@ namespace AddressTranslator
         /// <summary>
         /// 住所の変換に使用されるレベルです。
         /// </summary>
-        public int cl;
+        public int nConvertLevel;
 
         /// <summary>
         /// 経度緯度を住所に変換して返します。
@@ -296,8 +296,8 @@ namespace AddressTranslator
             }
             ptDat.Close();
 
-            // Dispose saves the current cl so that the next Init reloads it.
-            Properties.Settings.Default.Level = this.cl;
+            // Dispose saves the current nConvertLevel so that the next Init reloads it.
+            Properties.Settings.Default.Level = this.nConvertLevel;
             Properties.Settings.Default.Save();
         }
 
@@ -311,20 +311,20 @@ namespace AddressTranslator
         /// <returns>2点間の距離</returns>
         private float calcDistance(float fLongitude1, float fLatitude1, float fLongitude2, float fLatitude2)
         {
-            double d1 = fLatitude1;
-            double d2 = fLatitude2;
-            double d3 = fLongitude1;
-            double d4 = fLongitude2;
+            double dLat1 = fLatitude1;
+            double dLat2 = fLatitude2;
+            double dLon1 = fLongitude1;
+            double dLon2 = fLongitude2;
 
-            d1 = (System.Math.PI * d1) / 180.0d;
-            d2 = (System.Math.PI * d2) / 180.0d;
-            d3 = (System.Math.PI * d3) / 180.0d;
-            d4 = (System.Math.PI * d4) / 180.0d;
+            dLat1 = (System.Math.PI * dLat1) / 180.0d;
+            dLat2 = (System.Math.PI * dLat2) / 180.0d;
+            dLon1 = (System.Math.PI * dLon1) / 180.0d;
+            dLon2 = (System.Math.PI * dLon2) / 180.0d;
 
-            d1 = d1 - 0.0033597588100890844d * System.Math.Sin(2 * d1);
-            d2 = d2 - 0.0033597588100890844d * System.Math.Sin(2 * d2);
+            dLat1 = dLat1 - 0.0033597588100890844d * System.Math.Sin(2 * dLat1);
+            dLat2 = dLat2 - 0.0033597588100890844d * System.Math.Sin(2 * dLat2);
 
-            double tmp = System.Math.Cos(d1) * System.Math.Cos(d2) * System.Math.Cos(d3 - d4) + System.Math.Sin(d1) * System.Math.Sin(d2);
+            double tmp = System.Math.Cos(dLat1) * System.Math.Cos(dLat2) * System.Math.Cos(dLon1 - dLon2) + System.Math.Sin(dLat1) * System.Math.Sin(dLat2);
             // Rounding can put tmp a little above 1 for the same point; the root then stays 0.
             double tmp1 = System.Math.Sqrt(System.Math.Max(0.0d, 1.0d - System.Math.Pow(tmp, 2.0d)));
 

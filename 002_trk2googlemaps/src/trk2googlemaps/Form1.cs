@@ -2555,7 +2555,7 @@ namespace trk2googlemaps
 		{
 			FormOption fo = new FormOption();
 			fo.comboBoxLanguage.SelectedIndex = Math.Max(0, Array.IndexOf(FormOption.nLanguages, settings.Language));
-			fo.comboBoxLevel.SelectedIndex = (lonLatToAddress == null) ? -1 : lonLatToAddress.cl;
+			fo.comboBoxLevel.SelectedIndex = (lonLatToAddress == null) ? -1 : lonLatToAddress.nConvertLevel;
 			// The level belongs to the address data, so it is set once that is read.
 			fo.comboBoxLevel.Enabled = lonLatToAddress != null;
 			fo.checkBoxCheckVersion.Checked = settings.CheckVersion;
@@ -2563,9 +2563,9 @@ namespace trk2googlemaps
 			fo.numericUpDownBaudRate.Value = settings.SerialBaudRate;
 			if (fo.ShowDialog(this) != DialogResult.OK)
 				return;
-			if (lonLatToAddress != null && lonLatToAddress.cl != fo.comboBoxLevel.SelectedIndex)
+			if (lonLatToAddress != null && lonLatToAddress.nConvertLevel != fo.comboBoxLevel.SelectedIndex)
 			{
-				lonLatToAddress.cl = fo.comboBoxLevel.SelectedIndex;
+				lonLatToAddress.nConvertLevel = fo.comboBoxLevel.SelectedIndex;
 				SetRegisteredLocations();
 				if (listViewTrackInfo.Items.Count > 0)
 					ShowTrackInfo();
